@@ -452,7 +452,7 @@ namespace SELDAREL
                 else
                 {
                     // The grid reloads after the dialog whether or not the request was sent back.
-                    new frmBackRequestNew(requestNo, UserID, workFlowID, cityID).ShowDialog();
+                    new frmBackRequest(requestNo, UserID, workFlowID, cityID).ShowDialog();
                     this.InitialRequests();
                 }
             }

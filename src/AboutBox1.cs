@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SELDAREL
+{
+    // Placeholder until its own issue writes the form.
+    public class AboutBox1 : Form
+    {
+        public AboutBox1()
+        {
+        }
+    }
+}

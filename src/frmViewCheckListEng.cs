@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SELDAREL
+{
+    // Placeholder until its own issue writes the form.
+    public class frmViewCheckListEng : Form
+    {
+        public frmViewCheckListEng(int RequestNo, string EngName, int StepOrder, string IP, string HostName, bool CanEdit)
+        {
+        }
+    }
+}
