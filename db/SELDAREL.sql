@@ -1,0 +1,325 @@
+-- SELDAREL database for MariaDB (loaded by stubs/start-db.sh into the database SELDAREL).
+-- The program reaches it through the SQL Server stand-in (stubs/SqlServer), which hands every
+-- statement and stored-procedure call to MariaDB. Texts compare case-insensitively and ignore
+-- trailing spaces (utf8mb4_unicode_ci), as SQL Server does. GUIDs are CHAR(36).
+-- Inside a procedure an unqualified name that is also a parameter means the parameter, so the
+-- procedures qualify every column with its table's alias.
+
+-- ---------------------------------------------------------------- reference data
+
+CREATE TABLE Tbl_ServiceLocation (
+    SL_ID INT PRIMARY KEY,
+    SL_Title VARCHAR(100) NOT NULL UNIQUE
+);
+
+INSERT INTO Tbl_ServiceLocation (SL_ID, SL_Title) VALUES
+    (0, 'نامشخص'),
+    (1, 'شهرداري منطقه يک'), (2, 'شهرداري منطقه دو'), (3, 'شهرداري منطقه سه'), (4, 'شهرداري منطقه چهار'), (9, 'شهرداري منطقه تاريخي'), (20, 'شهرداري حميديا'),
+    (11, 'پايان منطقه يک'), (12, 'پايان منطقه دو'), (13, 'پايان منطقه سه'), (14, 'پايان منطقه چهار'), (19, 'پايان منطقه تاريخي'), (30, 'پايان حميديا'),
+    (90, 'عدم تمدید'), (91, 'عدم پشتیبانی'), (99, 'انصراف'), (2000, 'واحد کنترل مدارک'),
+    (1001, 'دفتر مهندسی شماره ۱'), (1002, 'دفتر مهندسی شماره ۲'), (5000, 'مدیریت سامانه');
+
+-- City 2 (Hamidiya) has one municipality; city 1 has one per district.
+CREATE TABLE Tbl_City (
+    CityID INT PRIMARY KEY,
+    CityName VARCHAR(50) NOT NULL,
+    SL_ID INT NULL,
+    End_SL_ID INT NULL
+);
+
+INSERT INTO Tbl_City (CityID, CityName, SL_ID, End_SL_ID) VALUES (1, 'یزد', NULL, NULL), (2, 'حمیدیا', 20, 30);
+
+CREATE TABLE Tbl_District (
+    CityID INT NOT NULL,
+    District INT NOT NULL,
+    SL_ID INT NOT NULL,
+    End_SL_ID INT NOT NULL,
+    PRIMARY KEY (CityID, District)
+);
+
+INSERT INTO Tbl_District (CityID, District, SL_ID, End_SL_ID) VALUES
+    (1, 1, 1, 11), (1, 2, 2, 12), (1, 3, 3, 13), (1, 4, 4, 14), (1, 9, 9, 19);
+
+CREATE TABLE Tbl_Setting (
+    IntervalNumber INT NOT NULL,
+    HelpFile LONGBLOB NOT NULL
+);
+
+-- The help file is a blank one-page PDF placeholder.
+INSERT INTO Tbl_Setting (IntervalNumber, HelpFile) VALUES (60, X'255044462D312E340A312030206F626A3C3C2F547970652F436174616C6F672F50616765732032203020523E3E656E646F626A0A322030206F626A3C3C2F547970652F50616765732F4B6964735B33203020525D2F436F756E7420313E3E656E646F626A0A332030206F626A3C3C2F547970652F506167652F506172656E742032203020522F4D65646961426F785B30203020353935203834325D3E3E656E646F626A0A787265660A3020340A303030303030303030302036353533352066200A30303030303030303039203030303030206E200A30303030303030303532203030303030206E200A30303030303030313031203030303030206E200A747261696C65723C3C2F53697A6520342F526F6F742031203020523E3E0A7374617274787265660A3136340A2525454F460A');
+
+CREATE TABLE Tbl_Users (
+    User_ID CHAR(36) PRIMARY KEY,
+    UserName VARCHAR(50) NOT NULL UNIQUE,
+    Password CHAR(64) NOT NULL,
+    FirstName VARCHAR(50) NOT NULL,
+    LastName VARCHAR(50) NOT NULL,
+    SL_ID INT NOT NULL
+);
+
+-- Passwords are kept as SHA-256 hashes: admin / admin, office1 / office1.
+INSERT INTO Tbl_Users (User_ID, UserName, Password, FirstName, LastName, SL_ID) VALUES
+    ('cbe5e661-8e5b-481e-944a-41b9b91764ca', 'admin', SHA2('admin', 256), 'مدیر', 'سامانه', 5000),
+    ('f567620d-223a-495f-81fa-0e39d5e54669', 'office1', SHA2('office1', 256), 'علی', 'رضایی', 1001);
+
+-- Rights: the names of the controls a non-admin user may use (frmMain, frmResponder).
+CREATE TABLE Tbl_Source (
+    SourceNameEnglish VARCHAR(50) PRIMARY KEY,
+    SourceNamePersian VARCHAR(100) NOT NULL
+);
+
+INSERT INTO Tbl_Source (SourceNameEnglish, SourceNamePersian) VALUES
+    ('tsbtnRefresh', 'بازآوری کارتابل'), ('tsbtnAddFile', 'افزودن فایل'), ('tsbtnViewFile', 'مشاهده فایل'),
+    ('tsbtnSend', 'ارسال'), ('tsbtnBack', 'برگشت'), ('tsBtnComments', 'مشاهده توضیحات'),
+    ('tsbtnCirculationWork', 'گردش کار پرونده'), ('tsbtnRevoke', 'ابطال'), ('tsbtnSendToArchiveRequest', 'بایگانی درخواست'),
+    ('tsmiNewRequest', 'ثبت درخواست'), ('tsmiResponder', 'پاسخگو'),
+    ('tsmiInsertCheckListEng', 'تکمیل چک لیست دفتر مهندسی'), ('tsmiEditCheckListEng', 'ویرایش چک لیست دفتر مهندسی'),
+    ('tsmiInsertCheckListShahr', 'چک لیست شهرداری'), ('tsmiExportCheckList', 'خروجی چک لیست'),
+    ('tsmiParaph', 'پاراف نقشه'), ('tsmiHistoryParaph', 'تاریخچه پاراف ها'),
+    ('tsmiChangePass', 'تغییر کلمه عبور'), ('tsmiUserPerformance', 'عملکرد من'), ('tsmiUserNote', 'ثبت توضیحات پیش فرض'),
+    ('tsmiViewNote', 'مشاهده توضیحات من'), ('tsmiUsers', 'کاربران'), ('tsmiReport', 'گزارش'),
+    ('tsmiReportForNezam', 'گزارش برای نظام مهندسی'), ('tsmiHelp', 'راهنما'), ('tsmiAboutUs', 'درباره ما'),
+    ('tsbtnSearch', 'پاسخگو: جستجو'), ('tsbtnViewComments', 'پاسخگو: توضیحات'), ('tsbtnCriculation', 'پاسخگو: گردش پرونده'),
+    ('tsbtnParaph', 'پاسخگو: پاراف ها'), ('tsbtnViewFileInResponder', 'پاسخگو: مشاهده فایل');
+
+CREATE TABLE Tbl_AccessLevel (
+    User_ID CHAR(36) NOT NULL,
+    SourceNameEnglish VARCHAR(50) NOT NULL,
+    PRIMARY KEY (User_ID, SourceNameEnglish)
+);
+
+INSERT INTO Tbl_AccessLevel (User_ID, SourceNameEnglish)
+SELECT 'f567620d-223a-495f-81fa-0e39d5e54669', SourceNameEnglish FROM Tbl_Source
+WHERE SourceNameEnglish IN ('tsbtnRefresh', 'tsbtnAddFile', 'tsbtnViewFile', 'tsbtnSend', 'tsBtnComments',
+    'tsbtnCirculationWork', 'tsmiNewRequest', 'tsmiResponder', 'tsbtnSearch', 'tsbtnViewComments',
+    'tsmiInsertCheckListEng', 'tsmiEditCheckListEng', 'tsmiChangePass', 'tsmiUserNote', 'tsmiViewNote',
+    'tsmiHelp', 'tsmiAboutUs');
+
+-- ---------------------------------------------------------------- workflow
+
+CREATE TABLE Tbl_WorkFlow (
+    WorkFlowID CHAR(36) PRIMARY KEY,
+    WorkFlowTitle VARCHAR(100) NOT NULL
+);
+
+INSERT INTO Tbl_WorkFlow (WorkFlowID, WorkFlowTitle) VALUES
+    ('3cfe6138-0c7d-4d07-bb5f-455bf15af633', 'صدور پروانه ساختمان'),
+    ('1c67ac22-12ff-4d59-9025-19ef10498ac2', 'تمدید پروانه ساختمان');
+
+-- One row per step order, with the step's flags. SL_ID is the fixed destination of a step that
+-- has one; the others go to the district's municipality (2, 7), its end location (14) or the
+-- request's registering office.
+CREATE TABLE Tbl_CIStep (
+    StepID CHAR(36) PRIMARY KEY,
+    Step_Title VARCHAR(100) NOT NULL UNIQUE,
+    StepOrder INT NOT NULL UNIQUE,
+    Activated TINYINT NOT NULL,
+    SL_ID INT NULL,
+    AddFile TINYINT NOT NULL,
+    IsRevoke TINYINT NOT NULL,
+    Fileable TINYINT NOT NULL,
+    StepExtentionFile VARCHAR(200) NOT NULL,
+    CanInsertCheckListEng TINYINT NOT NULL,
+    CanEditCheckListEng TINYINT NOT NULL,
+    CanInsertCheckListShahr TINYINT NOT NULL,
+    CanExportCheckList TINYINT NOT NULL,
+    CanEditParaph TINYINT NOT NULL
+);
+
+INSERT INTO Tbl_CIStep VALUES
+    ('bd55a085-bdf3-4afd-aaa0-8b37c0417d7f', 'ثبت درخواست در دفتر مهندسی', 1, 1, NULL, 1, 1, 0, 'AutoCAD (*.dwg)|*.dwg|PDF (*.pdf)|*.pdf', 1, 1, 0, 1, 0),
+    ('5bcd4ef6-34bf-48cc-a5ef-19c97acd5814', 'بررسی در شهرداری منطقه', 2, 1, NULL, 1, 1, 0, 'PDF (*.pdf)|*.pdf', 0, 0, 1, 1, 1),
+    ('4c7cf965-5f1e-4319-9a54-434865ab4be4', 'اصلاح توسط دفتر مهندسی', 3, 0, NULL, 1, 0, 0, 'AutoCAD (*.dwg)|*.dwg|PDF (*.pdf)|*.pdf', 1, 1, 0, 1, 0),
+    ('f9859c0d-3760-4086-9c46-81684d7f225c', 'انصراف', 4, 1, 99, 0, 0, 1, '', 0, 0, 0, 1, 0),
+    ('17316fd8-d1ba-4042-a52a-0155d5d0d35b', 'کنترل نما', 5, 1, NULL, 0, 0, 0, '', 0, 0, 0, 0, 0),
+    ('a14f1a63-be37-4cd3-947e-e1bf16190e09', 'پیگیری منطقه', 6, 1, NULL, 0, 0, 0, '', 0, 0, 0, 0, 0),
+    ('fb46c78b-7f27-4dc4-af13-2a7bf5400bb0', 'استعلام', 7, 1, NULL, 0, 0, 0, '', 0, 0, 0, 1, 0),
+    ('47b9eaa6-aa21-47d4-896d-ee1fe5d9040d', 'عدم تمدید', 8, 1, 90, 0, 0, 1, '', 0, 0, 0, 0, 0),
+    ('def6d443-383f-4e1f-aefa-287e98ffa6bd', 'عدم پشتیبانی', 9, 1, 91, 0, 0, 1, '', 0, 0, 0, 0, 0),
+    ('50d30bc2-9448-4cc7-bb07-94314f09774c', 'بررسی مجدد', 10, 1, NULL, 0, 0, 0, '', 0, 0, 0, 0, 0),
+    ('f7412962-5af8-4df0-8815-c123a53b8826', 'تأیید کارشناس', 11, 1, NULL, 0, 0, 0, '', 0, 0, 0, 0, 0),
+    ('e76521e2-a464-4d8d-bba0-df097e33f36d', 'ثبت نقشه های کامپوزیت', 12, 1, NULL, 1, 0, 0, 'AutoCAD (*.dwg)|*.dwg|PDF (*.pdf)|*.pdf', 0, 0, 0, 1, 0),
+    ('5ae70c59-5023-4a16-8ab8-25b959827e36', 'ناقص', 13, 1, 2000, 1, 0, 0, 'PDF (*.pdf)|*.pdf|AutoCAD (*.dwg)|*.dwg|JPEG (*.jpg)|*.jpg', 0, 0, 0, 1, 0),
+    ('7219c599-4806-4dbb-b116-65555dd3d0ba', 'پایان در خودفرآیند', 14, 1, NULL, 0, 0, 1, '', 0, 0, 0, 1, 0);
+
+CREATE VIEW VW_WorkFlowByStep AS
+SELECT s.StepID, s.Step_Title, s.StepOrder, s.Activated FROM Tbl_CIStep s;
+
+CREATE TABLE Tbl_RequestStatus (
+    CI_Status INT PRIMARY KEY,
+    Status VARCHAR(50) NOT NULL
+);
+
+INSERT INTO Tbl_RequestStatus (CI_Status, Status) VALUES (1, 'جاری'), (2, 'ابطال شده'), (3, 'بایگانی شده');
+
+-- ---------------------------------------------------------------- requests
+
+CREATE TABLE Tbl_RequestInfo (
+    RequestNo INT AUTO_INCREMENT PRIMARY KEY,
+    WorkFlowID CHAR(36) NOT NULL,
+    CityID INT NOT NULL,
+    District INT NOT NULL,
+    Region INT NOT NULL,
+    Block INT NOT NULL,
+    House INT NOT NULL,
+    NosaziCode VARCHAR(30) NOT NULL,
+    CertificateNo VARCHAR(30) NOT NULL,
+    CertificateDate VARCHAR(10) NOT NULL,
+    InitialSL_ID INT NOT NULL,
+    InitialUser CHAR(36) NOT NULL,
+    RequestDate VARCHAR(10) NOT NULL,
+    CreateTime VARCHAR(8) NOT NULL,
+    IP VARCHAR(50) NOT NULL,
+    CI_Status INT NOT NULL DEFAULT 1,
+    StepID CHAR(36) NOT NULL,
+    StepOrder INT NOT NULL,
+    SL_ID INT NOT NULL,
+    SL_ID_Send INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Tbl_WorkFlowComments (
+    CommentID INT AUTO_INCREMENT PRIMARY KEY,
+    RequestNo INT NOT NULL,
+    UserComment CHAR(36) NOT NULL,
+    CommentDate VARCHAR(10) NOT NULL,
+    CommentTime VARCHAR(8) NOT NULL,
+    Comments TEXT NOT NULL
+);
+
+-- SendStatus: 0 sent forward, 1 sent back, 2 revoked.
+CREATE TABLE Tbl_CirculationWorkFlow (
+    CirculationID INT AUTO_INCREMENT PRIMARY KEY,
+    RequestNo INT NOT NULL,
+    WorkFlowID CHAR(36) NOT NULL,
+    StepOrder INT NOT NULL,
+    StepID CHAR(36) NOT NULL,
+    User_ID CHAR(36) NOT NULL,
+    CirculationDate VARCHAR(10) NOT NULL,
+    CirculationTime VARCHAR(8) NOT NULL,
+    SendStatus INT NOT NULL
+);
+
+-- Every list and search reads this view. CheckMunicipality tells whether the municipality's
+-- review (order 2) has sent the request back before.
+CREATE VIEW VW_RequestInfo AS
+SELECT r.RequestNo, r.WorkFlowID, w.WorkFlowTitle, r.CityID, c.CityName, r.District, r.Region, r.Block, r.House,
+       r.NosaziCode, r.CertificateNo, r.CertificateDate, r.SL_ID, il.SL_Title AS InitialLocation,
+       CONCAT(u.FirstName, ' ', u.LastName) AS InitialUser, r.RequestDate, r.CreateTime, r.CI_Status, st.Status,
+       r.StepOrder, CONCAT(s.Step_Title, ' / ', IFNULL(l.SL_Title, 'نامشخص')) AS Step_Title_SL_Title,
+       CASE WHEN EXISTS (SELECT 1 FROM Tbl_CirculationWorkFlow cw
+                         WHERE cw.RequestNo = r.RequestNo AND cw.StepOrder = 2 AND cw.SendStatus = 1)
+            THEN 'بلی' ELSE 'خیر' END AS CheckMunicipality
+FROM Tbl_RequestInfo r
+JOIN Tbl_WorkFlow w ON w.WorkFlowID = r.WorkFlowID
+JOIN Tbl_City c ON c.CityID = r.CityID
+JOIN Tbl_ServiceLocation il ON il.SL_ID = r.InitialSL_ID
+JOIN Tbl_Users u ON u.User_ID = r.InitialUser
+JOIN Tbl_RequestStatus st ON st.CI_Status = r.CI_Status
+JOIN Tbl_CIStep s ON s.StepID = r.StepID
+LEFT JOIN Tbl_ServiceLocation l ON l.SL_ID = r.SL_ID;
+
+-- ---------------------------------------------------------------- server date and time
+
+DELIMITER //
+
+CREATE FUNCTION GETDATE() RETURNS DATETIME NOT DETERMINISTIC
+RETURN NOW() //
+
+-- The Persian (Shamsi) date of a Gregorian date as yyyy/MM/dd.
+CREATE FUNCTION ShamsiDate(d DATE) RETURNS VARCHAR(10) DETERMINISTIC
+BEGIN
+    DECLARE gy2 INT DEFAULT IF(MONTH(d) > 2, YEAR(d) + 1, YEAR(d));
+    DECLARE days INT DEFAULT 355666 + 365 * YEAR(d) + (gy2 + 3) DIV 4 - (gy2 + 99) DIV 100 + (gy2 + 399) DIV 400
+        + DAY(d) + ELT(MONTH(d), 0, 31, 59, 90, 120, 151, 181, 212, 243, 273, 304, 334);
+    DECLARE jy INT DEFAULT -1595 + 33 * (days DIV 12053);
+    DECLARE jm INT;
+    SET days = days MOD 12053;
+    SET jy = jy + 4 * (days DIV 1461);
+    SET days = days MOD 1461;
+    IF days > 365 THEN
+        SET jy = jy + (days - 1) DIV 365;
+        SET days = (days - 1) MOD 365;
+    END IF;
+    IF days < 186 THEN
+        SET jm = 1 + days DIV 31;
+        SET days = days MOD 31;
+    ELSE
+        SET jm = 7 + (days - 186) DIV 30;
+        SET days = (days - 186) MOD 30;
+    END IF;
+    RETURN CONCAT(jy, '/', LPAD(jm, 2, '0'), '/', LPAD(days + 1, 2, '0'));
+END //
+
+CREATE FUNCTION ServerTime() RETURNS VARCHAR(8) NOT DETERMINISTIC
+RETURN DATE_FORMAT(NOW(), '%H:%i:%s') //
+
+CREATE PROCEDURE SP_SELECTGETDATE()
+SELECT NOW() //
+
+CREATE PROCEDURE SP_ShamsiCurrentDate()
+SELECT ShamsiDate(CURDATE()) //
+
+CREATE PROCEDURE SP_GetTimeFromServer()
+SELECT ServerTime() //
+
+-- ---------------------------------------------------------------- main window
+
+CREATE PROCEDURE SP_GetInfoUser(IN UserName VARCHAR(50))
+SELECT u.FirstName, u.LastName, u.User_ID, u.SL_ID FROM Tbl_Users u WHERE u.UserName = UserName //
+
+CREATE PROCEDURE SP_CheckIntervalNumber()
+SELECT s.IntervalNumber FROM Tbl_Setting s //
+
+CREATE PROCEDURE SP_Access_Level_UsersForExe(IN User_ID CHAR(36))
+SELECT a.SourceNameEnglish FROM Tbl_AccessLevel a WHERE a.User_ID = User_ID //
+
+CREATE PROCEDURE SP_InitListRequestByAdmin()
+SELECT v.RequestNo, v.WorkFlowID, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate, v.SL_ID,
+       v.InitialUser, v.RequestDate, v.CreateTime, v.CI_Status, v.StepOrder, v.Step_Title_SL_Title, v.CityID,
+       v.CheckMunicipality
+FROM VW_RequestInfo v WHERE v.CI_Status = 1 ORDER BY v.RequestNo //
+
+CREATE PROCEDURE SP_InitListRequestBySLID(IN SL_ID INT)
+SELECT v.RequestNo, v.WorkFlowID, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate, v.SL_ID,
+       v.InitialUser, v.RequestDate, v.CreateTime, v.CI_Status, v.StepOrder, v.Step_Title_SL_Title, v.CityID,
+       v.CheckMunicipality
+FROM VW_RequestInfo v WHERE v.CI_Status = 1 AND v.SL_ID = SL_ID ORDER BY v.RequestNo //
+
+CREATE PROCEDURE SP_CheckIntervalAdminForExe()
+SELECT COUNT(*) FROM VW_RequestInfo v WHERE v.CI_Status = 1 //
+
+CREATE PROCEDURE SP_CheckIntervalNoAdminForExe(IN SLID INT)
+SELECT COUNT(*) FROM VW_RequestInfo v WHERE v.CI_Status = 1 AND v.SL_ID = SLID //
+
+CREATE PROCEDURE SP_ShowHelpFileForExe()
+SELECT s.HelpFile FROM Tbl_Setting s //
+
+CREATE PROCEDURE SP_GetAddFileForExe(IN Step_Order INT)
+SELECT s.AddFile FROM Tbl_CIStep s WHERE s.StepOrder = Step_Order //
+
+CREATE PROCEDURE SP_GetIsRevokeForExe(IN Step_Order INT)
+SELECT s.IsRevoke FROM Tbl_CIStep s WHERE s.StepOrder = Step_Order //
+
+CREATE PROCEDURE SP_CanInsertCheckListEngForExe(IN StepOrder INT)
+SELECT s.CanInsertCheckListEng AS Can_Edit FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_CanEditCheckListEngForExe(IN StepOrder INT)
+SELECT s.CanEditCheckListEng AS Can_Edit FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_CanInsertCheckListShahrForExe(IN StepOrder INT)
+SELECT s.CanInsertCheckListShahr AS Can_Edit FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_CanExportCheckListForExe(IN StepOrder INT)
+SELECT s.CanExportCheckList AS Can_Edit FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_CanEditForParaphForExe(IN StepOrder INT)
+SELECT s.CanEditParaph AS Can_Edit FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_GetStepOrderForFileableRequest(IN RequestNo INT)
+SELECT s.Fileable FROM Tbl_RequestInfo r JOIN Tbl_CIStep s ON s.StepID = r.StepID WHERE r.RequestNo = RequestNo //
+
+-- An archived request leaves every work list.
+CREATE PROCEDURE SP_SendToThePermanentArchiveOfTheRequest(IN RequestNo INT)
+UPDATE Tbl_RequestInfo r SET r.CI_Status = 3 WHERE r.RequestNo = RequestNo //
+
+DELIMITER ;

@@ -1,0 +1,52 @@
+using System;
+using System.Data.SqlClient;
+using MasoudCryptorEngine;
+
+namespace SELDAREL.Tests
+{
+    /// <summary>The test's own data, written through the same stand-in the program uses.</summary>
+    internal static class Db
+    {
+        public static readonly string Connection =
+            "Data Source=" + CryptorEngine.Decrypt(Properties.Settings.Default.SELDARELConnection, true);
+
+        public static readonly Guid Admin = Guid.Parse("cbe5e661-8e5b-481e-944a-41b9b91764ca");
+        public static readonly Guid Office = Guid.Parse("f567620d-223a-495f-81fa-0e39d5e54669");
+
+        /// <summary>Runs sql with values bound to @p0, @p1, …; returns the first value, if any.</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(Connection))
+            {
+                connection.Open();
+                var command = new SqlCommand(sql, connection);
+                for (var i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        public static int Count(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Scalar(sql, values));
+        }
+
+        /// <summary>Removes what tests made and restores the seeded settings.</summary>
+        public static void Reset()
+        {
+            Scalar("DELETE FROM Tbl_RequestInfo; DELETE FROM Tbl_WorkFlowComments; DELETE FROM Tbl_CirculationWorkFlow;" +
+                   "UPDATE Tbl_Setting SET IntervalNumber = 60;");
+        }
+
+        /// <summary>A request of office 1001 at the given step, now held by location slid.</summary>
+        public static int Request(int stepOrder = 1, int slid = 1001, int cityId = 1, int district = 1)
+        {
+            return Count("INSERT INTO Tbl_RequestInfo (WorkFlowID, CityID, District, Region, Block, House, NosaziCode," +
+                         " CertificateNo, CertificateDate, InitialSL_ID, InitialUser, RequestDate, CreateTime, IP, StepID, StepOrder, SL_ID)" +
+                         " SELECT '3cfe6138-0c7d-4d07-bb5f-455bf15af633', @p0, @p1, 2, 3, 4, CONCAT(@p1, '-2-3-4'), '100'," +
+                         " '1404/01/01', 1001, @p2, '1405/01/01', '10:00:00', '127.0.0.1', s.StepID, s.StepOrder, @p3" +
+                         " FROM Tbl_CIStep s WHERE s.StepOrder = @p4; SELECT LAST_INSERT_ID()",
+                         cityId, district, Office, slid, stepOrder);
+        }
+    }
+}
