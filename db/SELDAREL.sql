@@ -323,3 +323,93 @@ CREATE PROCEDURE SP_SendToThePermanentArchiveOfTheRequest(IN RequestNo INT)
 UPDATE Tbl_RequestInfo r SET r.CI_Status = 3 WHERE r.RequestNo = RequestNo //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- files
+
+CREATE TABLE Tbl_FileGroup (
+    CI_FileGroup SMALLINT PRIMARY KEY,
+    FileGroup VARCHAR(100) NOT NULL UNIQUE
+);
+
+INSERT INTO Tbl_FileGroup (CI_FileGroup, FileGroup) VALUES
+    (1, 'نقشه معماری'), (2, 'نقشه سازه'), (3, 'پروانه شهرسازی'), (4, 'نقشه کامپوزیت'), (5, 'مدارک تکمیلی');
+
+-- The file groups a step offers; a step with none stores its files under group 0.
+CREATE TABLE Tbl_StepFileGroup (
+    StepOrder INT NOT NULL,
+    CI_FileGroup SMALLINT NOT NULL,
+    PRIMARY KEY (StepOrder, CI_FileGroup)
+);
+
+INSERT INTO Tbl_StepFileGroup (StepOrder, CI_FileGroup) VALUES (1, 1), (1, 2), (2, 3), (3, 1), (3, 2), (12, 4), (13, 5);
+
+-- A deleted file stays, marked IsDeleted = 1 with who deleted it and when.
+CREATE TABLE Tbl_DataFile (
+    File_ID INT AUTO_INCREMENT PRIMARY KEY,
+    RequestNo INT NOT NULL,
+    FileName VARCHAR(260) NOT NULL,
+    FileExtension VARCHAR(20) NOT NULL,
+    FileSize VARCHAR(20) NOT NULL,
+    FileData LONGBLOB NOT NULL,
+    UserAdd CHAR(36) NOT NULL,
+    DateAdd VARCHAR(10) NOT NULL,
+    TimeAdd VARCHAR(8) NOT NULL,
+    Comments TEXT NOT NULL,
+    IsDeleted TINYINT NOT NULL DEFAULT 0,
+    UserDelete CHAR(36) NOT NULL,
+    DateDelete VARCHAR(10) NOT NULL,
+    TimeDelete VARCHAR(8) NOT NULL,
+    CI_FileGroup SMALLINT NOT NULL
+);
+
+-- The municipality's urban-planning licence: a live PDF of group 3.
+CREATE VIEW VW_HasArchivePDFLicence AS
+SELECT f.RequestNo, f.File_ID FROM Tbl_DataFile f WHERE f.CI_FileGroup = 3 AND f.FileExtension = '.pdf' AND f.IsDeleted = 0;
+
+DELIMITER //
+
+CREATE PROCEDURE SP_GetExtentionStepForExe(IN StepOrder INT)
+SELECT s.StepExtentionFile FROM Tbl_CIStep s WHERE s.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_CheckInitCIFileGroupForExe(IN StepOrder INT)
+SELECT COUNT(*) AS CI_FileGroup FROM Tbl_StepFileGroup sg WHERE sg.StepOrder = StepOrder //
+
+CREATE PROCEDURE SP_InitCIFileGroupForExe(IN StepOrder INT)
+SELECT g.FileGroup, g.CI_FileGroup FROM Tbl_StepFileGroup sg JOIN Tbl_FileGroup g ON g.CI_FileGroup = sg.CI_FileGroup
+WHERE sg.StepOrder = StepOrder ORDER BY g.CI_FileGroup //
+
+CREATE PROCEDURE SP_GETCI_FileGroupForExe(IN FileGroup VARCHAR(100))
+SELECT g.CI_FileGroup FROM Tbl_FileGroup g WHERE g.FileGroup = FileGroup //
+
+CREATE PROCEDURE SP_CheckAddFileForExe(IN RequestNo INT, IN CI_FileGroup INT)
+SELECT COUNT(*) FROM Tbl_DataFile f WHERE f.RequestNo = RequestNo AND f.CI_FileGroup = CI_FileGroup AND f.IsDeleted = 0 //
+
+CREATE PROCEDURE SP_AutoDeleteDWGFileForExe(IN RequestNo INT, IN CI_FileGroup INT, IN UserID CHAR(36),
+                                            IN DateDelete VARCHAR(10), IN TimeDelete VARCHAR(8))
+UPDATE Tbl_DataFile f SET f.IsDeleted = 1, f.UserDelete = UserID, f.DateDelete = DateDelete, f.TimeDelete = TimeDelete
+WHERE f.RequestNo = RequestNo AND f.CI_FileGroup = CI_FileGroup AND f.FileExtension = '.dwg' AND f.IsDeleted = 0 //
+
+CREATE PROCEDURE SP_AddFile(IN RequestNo INT, IN FileName VARCHAR(260), IN FileExtension VARCHAR(20), IN FileSize VARCHAR(20),
+                            IN FileData LONGBLOB, IN UserAdd CHAR(36), IN Comments TEXT, IN CI_FileGroup INT)
+INSERT INTO Tbl_DataFile (RequestNo, FileName, FileExtension, FileSize, FileData, UserAdd, DateAdd, TimeAdd, Comments,
+                          IsDeleted, UserDelete, DateDelete, TimeDelete, CI_FileGroup)
+VALUES (RequestNo, FileName, FileExtension, FileSize, FileData, UserAdd, ShamsiDate(CURDATE()), ServerTime(), Comments,
+        0, '00000000-0000-0000-0000-000000000000', 'NULL', 'NULL', CI_FileGroup) //
+
+CREATE PROCEDURE SP_ListFileByRequest(IN RequestNo INT)
+SELECT f.File_ID, f.FileName, IFNULL(g.FileGroup, 'نامشخص') AS FileGroup, f.FileExtension, f.FileSize,
+       CONCAT(u.FirstName, ' ', u.LastName) AS User_Add, f.DateAdd, f.TimeAdd
+FROM Tbl_DataFile f JOIN Tbl_Users u ON u.User_ID = f.UserAdd LEFT JOIN Tbl_FileGroup g ON g.CI_FileGroup = f.CI_FileGroup
+WHERE f.RequestNo = RequestNo AND f.IsDeleted = 0 ORDER BY f.File_ID //
+
+CREATE PROCEDURE SP_ShowSelectFileForExe(IN File_ID INT)
+SELECT f.FileData FROM Tbl_DataFile f WHERE f.File_ID = File_ID //
+
+CREATE PROCEDURE SP_ShowCommentFile(IN File_ID INT)
+SELECT f.Comments FROM Tbl_DataFile f WHERE f.File_ID = File_ID //
+
+CREATE PROCEDURE SP_DeleteSelectedFile(IN File_ID INT, IN UserID CHAR(36))
+UPDATE Tbl_DataFile f SET f.IsDeleted = 1, f.UserDelete = UserID, f.DateDelete = ShamsiDate(CURDATE()), f.TimeDelete = ServerTime()
+WHERE f.File_ID = File_ID //
+
+DELIMITER ;

@@ -35,7 +35,18 @@ namespace SELDAREL.Tests
         public static void Reset()
         {
             Scalar("DELETE FROM Tbl_RequestInfo; DELETE FROM Tbl_WorkFlowComments; DELETE FROM Tbl_CirculationWorkFlow;" +
+                   "DELETE FROM Tbl_DataFile;" +
                    "UPDATE Tbl_Setting SET IntervalNumber = 60;");
+        }
+
+        /// <summary>A live file of office1's on the request.</summary>
+        public static int File(int requestNo, string name, byte[] data, string comment = "", int group = 0)
+        {
+            return Count("INSERT INTO Tbl_DataFile (RequestNo, FileName, FileExtension, FileSize, FileData, UserAdd, DateAdd," +
+                         " TimeAdd, Comments, UserDelete, DateDelete, TimeDelete, CI_FileGroup) VALUES (@p0, @p1, @p2, @p3, @p4, @p5," +
+                         " '1405/01/01', '10:00:00', @p6, '00000000-0000-0000-0000-000000000000', 'NULL', 'NULL', @p7);" +
+                         " SELECT LAST_INSERT_ID()",
+                         requestNo, name, System.IO.Path.GetExtension(name), data.Length.ToString(), data, Office, comment, group);
         }
 
         /// <summary>A request of office 1001 at the given step, now held by location slid.</summary>

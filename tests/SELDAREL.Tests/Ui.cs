@@ -23,29 +23,43 @@ namespace SELDAREL.Tests
             return main;
         }
 
-        /// <summary>Runs action; each dialog that opens meanwhile goes to the next handler.</summary>
+        /// <summary>
+        /// Runs action; each dialog that opens meanwhile goes to the next handler. A handler runs
+        /// from the dialog's message queue, so a dialog it opens in turn reaches the next one. A
+        /// dialog still open after a minute is closed and the run fails.
+        /// </summary>
         public static void Run(Action action, params Action<Form>[] dialogs)
         {
             var queue = new Queue<Action<Form>>(dialogs);
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var opened = new List<Form>();
             var errors = new List<Exception>();
+            var deadline = DateTime.Now.AddMinutes(1);
             var timer = new System.Windows.Forms.Timer {Interval = 100};
             timer.Tick += (sender, e) =>
             {
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
                 {
                     seen.Add(form);
-                    try
+                    opened.Add(form);
+                    var handler = queue.Count > 0 ? queue.Dequeue() : f => { throw new Exception("Unexpected dialog: " + Texts(f)); };
+                    form.BeginInvoke((Action) (() =>
                     {
-                        if (queue.Count == 0)
-                            throw new Exception("Unexpected dialog: " + Texts(form));
-                        queue.Dequeue()(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        errors.Add(ex);
-                        form.Close();
-                    }
+                        try
+                        {
+                            handler(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            errors.Add(ex);
+                            form.Close();
+                        }
+                    }));
+                }
+                if (DateTime.Now > deadline)
+                {
+                    errors.Add(new TimeoutException("Dialog left open: " + string.Join(", ", opened.Where(f => f.Visible).Select(Texts))));
+                    opened.Where(f => f.Visible).ToList().ForEach(f => f.Close());
                 }
             };
             timer.Start();
