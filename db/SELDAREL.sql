@@ -203,7 +203,7 @@ CREATE TABLE Tbl_CirculationWorkFlow (
 -- review (order 2) has sent the request back before.
 CREATE VIEW VW_RequestInfo AS
 SELECT r.RequestNo, r.WorkFlowID, w.WorkFlowTitle, r.CityID, c.CityName, r.District, r.Region, r.Block, r.House,
-       r.NosaziCode, r.CertificateNo, r.CertificateDate, r.SL_ID, il.SL_Title AS InitialLocation,
+       r.NosaziCode, r.CertificateNo, r.CertificateDate, r.SL_ID, r.InitialSL_ID, il.SL_Title AS InitialLocation,
        CONCAT(u.FirstName, ' ', u.LastName) AS InitialUser, r.RequestDate, r.CreateTime, r.CI_Status, st.Status,
        r.StepOrder, CONCAT(s.Step_Title, ' / ', IFNULL(l.SL_Title, 'نامشخص')) AS Step_Title_SL_Title,
        CASE WHEN EXISTS (SELECT 1 FROM Tbl_CirculationWorkFlow cw
@@ -411,5 +411,136 @@ SELECT f.Comments FROM Tbl_DataFile f WHERE f.File_ID = File_ID //
 CREATE PROCEDURE SP_DeleteSelectedFile(IN File_ID INT, IN UserID CHAR(36))
 UPDATE Tbl_DataFile f SET f.IsDeleted = 1, f.UserDelete = UserID, f.DateDelete = ShamsiDate(CURDATE()), f.TimeDelete = ServerTime()
 WHERE f.File_ID = File_ID //
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------- workflow: send, send back, notes, comments
+
+-- The steps a request may be sent to from its current step order.
+CREATE TABLE Tbl_StepTransition (
+    FromStepOrder INT NOT NULL,
+    StepID CHAR(36) NOT NULL,
+    PRIMARY KEY (FromStepOrder, StepID)
+);
+
+INSERT INTO Tbl_StepTransition (FromStepOrder, StepID) VALUES
+    (1, '5bcd4ef6-34bf-48cc-a5ef-19c97acd5814'), (1, '4c7cf965-5f1e-4319-9a54-434865ab4be4'),
+    (2, 'f9859c0d-3760-4086-9c46-81684d7f225c'), (2, 'def6d443-383f-4e1f-aefa-287e98ffa6bd'),
+    (2, 'e76521e2-a464-4d8d-bba0-df097e33f36d'), (4, '5bcd4ef6-34bf-48cc-a5ef-19c97acd5814'),
+    (9, '5bcd4ef6-34bf-48cc-a5ef-19c97acd5814'), (12, '5ae70c59-5023-4a16-8ab8-25b959827e36'),
+    (13, 'fb46c78b-7f27-4dc4-af13-2a7bf5400bb0'), (7, '7219c599-4806-4dbb-b116-65555dd3d0ba');
+
+-- A user's default notes, offered by subject when a request is sent or sent back.
+CREATE TABLE Tbl_Note (
+    IDNote CHAR(36) PRIMARY KEY,
+    UserID CHAR(36) NOT NULL,
+    SubjectNoteUser VARCHAR(100) NOT NULL,
+    NoteUser TEXT NOT NULL,
+    UNIQUE (UserID, SubjectNoteUser)
+);
+
+-- The municipality's paraphs of a request's map.
+CREATE TABLE Tbl_Paraph (
+    ParaphID INT AUTO_INCREMENT PRIMARY KEY,
+    RequestNo INT NOT NULL,
+    User_ID CHAR(36) NOT NULL,
+    ParaphDate VARCHAR(10) NOT NULL,
+    ParaphTime VARCHAR(8) NOT NULL,
+    ParaphNote TEXT NOT NULL
+);
+
+DELIMITER //
+
+CREATE PROCEDURE SP_GetStepForSend(IN RequestNo INT)
+SELECT s.Step_Title FROM Tbl_RequestInfo r
+JOIN Tbl_StepTransition t ON t.FromStepOrder = r.StepOrder
+JOIN Tbl_CIStep s ON s.StepID = t.StepID
+WHERE r.RequestNo = RequestNo AND s.Activated = 1 ORDER BY s.StepOrder //
+
+CREATE PROCEDURE SP_ListUserNote(IN UserID CHAR(36))
+SELECT n.SubjectNoteUser FROM Tbl_Note n WHERE n.UserID = UserID ORDER BY n.SubjectNoteUser //
+
+CREATE PROCEDURE SP_GetIDNoteForExe(IN SubjectNoteUser VARCHAR(100))
+SELECT n.IDNote, n.NoteUser FROM Tbl_Note n WHERE n.SubjectNoteUser = SubjectNoteUser //
+
+CREATE PROCEDURE SP_GetStepOrder(IN RequestNo INT)
+SELECT r.StepOrder FROM Tbl_RequestInfo r WHERE r.RequestNo = RequestNo //
+
+CREATE PROCEDURE SP_GetWorkFlowID(IN RequestNo INT)
+SELECT r.WorkFlowID FROM Tbl_RequestInfo r WHERE r.RequestNo = RequestNo //
+
+CREATE PROCEDURE SP_GetStepIDForExe(IN Step_Title VARCHAR(100))
+SELECT s.StepID FROM Tbl_CIStep s WHERE s.Step_Title = Step_Title //
+
+CREATE PROCEDURE SP_GetStepOrderForSendForExe(IN Step_Title VARCHAR(100))
+SELECT s.StepOrder FROM Tbl_CIStep s WHERE s.Step_Title = Step_Title //
+
+CREATE PROCEDURE SP_HasArchiveDWG(IN RequestNo INT)
+SELECT COUNT(*) FROM Tbl_DataFile f WHERE f.RequestNo = RequestNo AND f.FileExtension = '.dwg' AND f.IsDeleted = 0 //
+
+CREATE PROCEDURE SP_HasArchivePDF(IN RequestNo INT)
+SELECT COUNT(*) FROM Tbl_DataFile f WHERE f.RequestNo = RequestNo AND f.FileExtension = '.pdf' AND f.IsDeleted = 0 //
+
+CREATE PROCEDURE SP_HasArchivePDFLicence(IN RequestNo INT)
+SELECT COUNT(*) FROM VW_HasArchivePDFLicence v WHERE v.RequestNo = RequestNo //
+
+CREATE PROCEDURE SP_CheckParaph(IN RequestNo INT)
+SELECT COUNT(*) FROM Tbl_Paraph p WHERE p.RequestNo = RequestNo //
+
+-- Where the chosen step takes the request: the step's fixed location, the district's
+-- municipality (2, 7) or its end location (14), else the registering office.
+CREATE PROCEDURE SP_GetSLIDForSend(IN RequestNo INT, IN SelectStepID CHAR(36))
+SELECT IFNULL(COALESCE(s.SL_ID,
+           CASE WHEN s.StepOrder IN (2, 7) THEN COALESCE(c.SL_ID, d.SL_ID)
+                WHEN s.StepOrder = 14 THEN COALESCE(c.End_SL_ID, d.End_SL_ID)
+                ELSE r.InitialSL_ID END), 0) AS SL_ID
+FROM Tbl_RequestInfo r
+JOIN Tbl_CIStep s ON s.StepID = SelectStepID
+JOIN Tbl_City c ON c.CityID = r.CityID
+LEFT JOIN Tbl_District d ON d.CityID = r.CityID AND d.District = r.District
+WHERE r.RequestNo = RequestNo //
+
+-- The comment, the circulation row (the step reached, sent forward) and the move.
+CREATE PROCEDURE SP_SendRequest(IN RequestNo INT, IN UserID CHAR(36), IN Comments TEXT, IN WorkFlowID CHAR(36),
+                                IN StepOrder INT, IN NextStepOrder INT, IN StepID CHAR(36), IN SL_ID INT)
+BEGIN
+    INSERT INTO Tbl_WorkFlowComments (RequestNo, UserComment, CommentDate, CommentTime, Comments)
+    VALUES (RequestNo, UserID, ShamsiDate(CURDATE()), ServerTime(), Comments);
+    INSERT INTO Tbl_CirculationWorkFlow (RequestNo, WorkFlowID, StepOrder, StepID, User_ID, CirculationDate, CirculationTime, SendStatus)
+    VALUES (RequestNo, WorkFlowID, NextStepOrder, StepID, UserID, ShamsiDate(CURDATE()), ServerTime(), 0);
+    UPDATE Tbl_RequestInfo r SET r.StepOrder = NextStepOrder, r.StepID = StepID, r.SL_ID = SL_ID, r.SL_ID_Send = 0
+    WHERE r.RequestNo = RequestNo;
+END //
+
+CREATE PROCEDURE SP_ListCommentsForSelectedRequest(IN RequestNo INT)
+SELECT CONCAT(u.FirstName, ' ', u.LastName) AS FLName, c.CommentDate, c.CommentTime, c.Comments
+FROM Tbl_WorkFlowComments c LEFT JOIN Tbl_Users u ON u.User_ID = c.UserComment
+WHERE c.RequestNo = RequestNo ORDER BY c.CommentID //
+
+-- ---------------------------------------------------------------- responder: every request, an office only its own
+
+CREATE PROCEDURE SP_SearchRequestInResponderForOfficeByRequestNoForExe(IN RequestNo INT)
+SELECT v.RequestNo, v.WorkFlowTitle, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate,
+       v.InitialLocation, v.InitialUser, v.RequestDate, v.CreateTime, v.Status, v.StepOrder, v.Step_Title_SL_Title
+FROM VW_RequestInfo v WHERE v.RequestNo = RequestNo //
+
+CREATE PROCEDURE SP_SearchRequestInResponderForOfficeByRequestNoAndSLIDForExe(IN RequestNo INT, IN SLID INT)
+SELECT v.RequestNo, v.WorkFlowTitle, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate,
+       v.InitialLocation, v.InitialUser, v.RequestDate, v.CreateTime, v.Status, v.StepOrder, v.Step_Title_SL_Title
+FROM VW_RequestInfo v WHERE v.RequestNo = RequestNo AND v.InitialSL_ID = SLID //
+
+CREATE PROCEDURE SP_SearchRequestInResponderForOfficeByNosaziCodeForExe(IN District INT, IN Region INT, IN Block INT, IN House INT)
+SELECT v.RequestNo, v.WorkFlowTitle, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate,
+       v.InitialLocation, v.InitialUser, v.RequestDate, v.CreateTime, v.Status, v.StepOrder, v.Step_Title_SL_Title
+FROM VW_RequestInfo v WHERE v.District = District AND v.Region = Region AND v.Block = Block AND v.House = House
+ORDER BY v.RequestNo //
+
+CREATE PROCEDURE SP_SearchRequestInResponderForOfficeByNosaziCodeAndSLIDForExe(IN District INT, IN Region INT, IN Block INT,
+                                                                                IN House INT, IN SLID INT)
+SELECT v.RequestNo, v.WorkFlowTitle, v.CityName, v.District, v.NosaziCode, v.CertificateNo, v.CertificateDate,
+       v.InitialLocation, v.InitialUser, v.RequestDate, v.CreateTime, v.Status, v.StepOrder, v.Step_Title_SL_Title
+FROM VW_RequestInfo v WHERE v.District = District AND v.Region = Region AND v.Block = Block AND v.House = House
+                        AND v.InitialSL_ID = SLID
+ORDER BY v.RequestNo //
 
 DELIMITER ;

@@ -35,7 +35,7 @@ namespace SELDAREL.Tests
         public static void Reset()
         {
             Scalar("DELETE FROM Tbl_RequestInfo; DELETE FROM Tbl_WorkFlowComments; DELETE FROM Tbl_CirculationWorkFlow;" +
-                   "DELETE FROM Tbl_DataFile;" +
+                   "DELETE FROM Tbl_DataFile; DELETE FROM Tbl_Note; DELETE FROM Tbl_Paraph;" +
                    "UPDATE Tbl_Setting SET IntervalNumber = 60;");
         }
 
@@ -49,15 +49,20 @@ namespace SELDAREL.Tests
                          requestNo, name, System.IO.Path.GetExtension(name), data.Length.ToString(), data, Office, comment, group);
         }
 
-        /// <summary>A request of office 1001 at the given step, now held by location slid.</summary>
-        public static int Request(int stepOrder = 1, int slid = 1001, int cityId = 1, int district = 1)
+        public static void Note(Guid user, string subject, string text)
+        {
+            Scalar("INSERT INTO Tbl_Note (IDNote, UserID, SubjectNoteUser, NoteUser) VALUES (UUID(), @p0, @p1, @p2)", user, subject, text);
+        }
+
+        /// <summary>A request of the office at the given step, now held by location slid.</summary>
+        public static int Request(int stepOrder = 1, int slid = 1001, int cityId = 1, int district = 1, int office = 1001)
         {
             return Count("INSERT INTO Tbl_RequestInfo (WorkFlowID, CityID, District, Region, Block, House, NosaziCode," +
                          " CertificateNo, CertificateDate, InitialSL_ID, InitialUser, RequestDate, CreateTime, IP, StepID, StepOrder, SL_ID)" +
                          " SELECT '3cfe6138-0c7d-4d07-bb5f-455bf15af633', @p0, @p1, 2, 3, 4, CONCAT(@p1, '-2-3-4'), '100'," +
-                         " '1404/01/01', 1001, @p2, '1405/01/01', '10:00:00', '127.0.0.1', s.StepID, s.StepOrder, @p3" +
+                         " '1404/01/01', @p5, @p2, '1405/01/01', '10:00:00', '127.0.0.1', s.StepID, s.StepOrder, @p3" +
                          " FROM Tbl_CIStep s WHERE s.StepOrder = @p4; SELECT LAST_INSERT_ID()",
-                         cityId, district, Office, slid, stepOrder);
+                         cityId, district, Office, slid, stepOrder, office);
         }
     }
 }
