@@ -544,3 +544,29 @@ FROM VW_RequestInfo v WHERE v.District = District AND v.Region = Region AND v.Bl
 ORDER BY v.RequestNo //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- register a request
+
+DELIMITER //
+
+CREATE PROCEDURE SP_ListWorkFlow()
+SELECT w.WorkFlowID, w.WorkFlowTitle FROM Tbl_WorkFlow w ORDER BY w.WorkFlowTitle //
+
+CREATE PROCEDURE SP_ListCity()
+SELECT c.CityID, c.CityName FROM Tbl_City c ORDER BY c.CityID //
+
+-- A new request starts at step order 1, held by the registering user's location.
+CREATE PROCEDURE SP_InsertRequest(IN WorkFlowID CHAR(36), IN CityID INT, IN District INT, IN Region INT, IN Block INT,
+                                  IN House INT, IN CertificateNo VARCHAR(30), IN CertificateDate VARCHAR(10),
+                                  IN UserID CHAR(36), IN SL_ID INT, IN IP VARCHAR(50))
+BEGIN
+    INSERT INTO Tbl_RequestInfo (WorkFlowID, CityID, District, Region, Block, House, NosaziCode, CertificateNo,
+                                 CertificateDate, InitialSL_ID, InitialUser, RequestDate, CreateTime, IP, CI_Status,
+                                 StepID, StepOrder, SL_ID, SL_ID_Send)
+    VALUES (WorkFlowID, CityID, District, Region, Block, House, CONCAT_WS('-', District, Region, Block, House), CertificateNo,
+            CertificateDate, SL_ID, UserID, ShamsiDate(CURDATE()), ServerTime(), IP, 1,
+            (SELECT s.StepID FROM Tbl_CIStep s WHERE s.StepOrder = 1), 1, SL_ID, 0);
+    SELECT LAST_INSERT_ID() AS RequestNo;
+END //
+
+DELIMITER ;
