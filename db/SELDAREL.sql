@@ -570,3 +570,27 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- revoke, circulation history
+
+DELIMITER //
+
+CREATE PROCEDURE SP_RevokeRequest(IN RequestNo INT, IN UserID CHAR(36), IN Comments TEXT)
+BEGIN
+    INSERT INTO Tbl_WorkFlowComments (RequestNo, UserComment, CommentDate, CommentTime, Comments)
+    VALUES (RequestNo, UserID, ShamsiDate(CURDATE()), ServerTime(), Comments);
+    INSERT INTO Tbl_CirculationWorkFlow (RequestNo, WorkFlowID, StepOrder, StepID, User_ID, CirculationDate, CirculationTime, SendStatus)
+    SELECT r.RequestNo, r.WorkFlowID, r.StepOrder, r.StepID, UserID, ShamsiDate(CURDATE()), ServerTime(), 2
+    FROM Tbl_RequestInfo r WHERE r.RequestNo = RequestNo;
+    UPDATE Tbl_RequestInfo r SET r.CI_Status = 2 WHERE r.RequestNo = RequestNo;
+END //
+
+CREATE PROCEDURE SP_ListCirculationWorkFlow(IN RequestNo INT)
+SELECT s.Step_Title, CONCAT(u.FirstName, ' ', u.LastName) AS FLName, c.CirculationDate, c.CirculationTime,
+       ELT(c.SendStatus + 1, 'ارسال', 'برگشت', 'ابطال') AS Direction
+FROM Tbl_CirculationWorkFlow c
+JOIN Tbl_CIStep s ON s.StepID = c.StepID
+LEFT JOIN Tbl_Users u ON u.User_ID = c.User_ID
+WHERE c.RequestNo = RequestNo ORDER BY c.CirculationID //
+
+DELIMITER ;

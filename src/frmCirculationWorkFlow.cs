@@ -1,13 +1,17 @@
-using System;
 using System.Windows.Forms;
 
 namespace SELDAREL
 {
-    // Placeholder until its own issue writes the form.
-    public class frmCirculationWorkFlow : Form
+    /// <summary>The request's circulation rows in order: step, user, date, time and direction.</summary>
+    public partial class frmCirculationWorkFlow : Form
     {
-        public frmCirculationWorkFlow(int requestNo)
+        public int Request_No = 0;
+
+        public frmCirculationWorkFlow(int RequestNo)
         {
+            InitializeComponent();
+            Request_No = RequestNo;
+            dgvCirculation.DataSource = StoredProcedure.Table("SP_ListCirculationWorkFlow", "@RequestNo", RequestNo);
         }
     }
 }
