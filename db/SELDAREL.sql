@@ -594,3 +594,53 @@ LEFT JOIN Tbl_Users u ON u.User_ID = c.User_ID
 WHERE c.RequestNo = RequestNo ORDER BY c.CirculationID //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- checklists of design requirements for public buildings
+
+-- ListType 1: the engineering office's list; 2: the municipality's.
+CREATE TABLE Tbl_CheckListItem (
+    ItemID INT PRIMARY KEY,
+    ListType TINYINT NOT NULL,
+    ItemTitle VARCHAR(300) NOT NULL
+);
+
+INSERT INTO Tbl_CheckListItem (ItemID, ListType, ItemTitle) VALUES
+    (1, 1, 'ورودی بدون پله یا با سطح شیبدار مناسب افراد دارای معلولیت'),
+    (2, 1, 'عرض راهروها و درها مناسب عبور صندلی چرخدار'),
+    (3, 1, 'سرویس بهداشتی ویژه افراد دارای معلولیت'),
+    (4, 1, 'پله فرار و مسیر خروج اضطراری'),
+    (5, 1, 'جای پارک ویژه افراد دارای معلولیت'),
+    (6, 2, 'تطابق نقشه با پروانه شهرسازی'),
+    (7, 2, 'رعایت ضوابط دسترسی در نقشه معماری'),
+    (8, 2, 'پیش بینی تجهیزات ایمنی و آتش نشانی');
+
+CREATE TABLE Tbl_CheckListAnswer (
+    RequestNo INT NOT NULL,
+    ItemID INT NOT NULL,
+    IsMet TINYINT NOT NULL,
+    Comment VARCHAR(500) NOT NULL,
+    IP VARCHAR(50) NOT NULL,
+    HostName VARCHAR(100) NOT NULL,
+    AnswerDate VARCHAR(10) NOT NULL,
+    AnswerTime VARCHAR(8) NOT NULL,
+    PRIMARY KEY (RequestNo, ItemID)
+);
+
+DELIMITER //
+
+CREATE PROCEDURE SP_ListCheckList(IN RequestNo INT, IN ListType INT, IN SavedOnly INT)
+SELECT i.ItemID, i.ItemTitle, IFNULL(a.IsMet, 0) AS IsMet, IFNULL(a.Comment, '') AS Comment
+FROM Tbl_CheckListItem i LEFT JOIN Tbl_CheckListAnswer a ON a.ItemID = i.ItemID AND a.RequestNo = RequestNo
+WHERE i.ListType = ListType AND (SavedOnly = 0 OR a.ItemID IS NOT NULL) ORDER BY i.ItemID //
+
+CREATE PROCEDURE SP_SaveCheckListAnswer(IN RequestNo INT, IN ItemID INT, IN IsMet INT, IN Comment VARCHAR(500),
+                                        IN IP VARCHAR(50), IN HostName VARCHAR(100))
+REPLACE INTO Tbl_CheckListAnswer (RequestNo, ItemID, IsMet, Comment, IP, HostName, AnswerDate, AnswerTime)
+VALUES (RequestNo, ItemID, IsMet, Comment, IP, HostName, ShamsiDate(CURDATE()), ServerTime()) //
+
+CREATE PROCEDURE SP_ExportCheckList(IN RequestNo INT)
+SELECT IF(i.ListType = 1, 'دفتر مهندسی', 'شهرداری') AS ListTitle, i.ItemTitle, IF(a.IsMet = 1, 'بلی', 'خیر') AS Answer, a.Comment
+FROM Tbl_CheckListAnswer a JOIN Tbl_CheckListItem i ON i.ItemID = a.ItemID
+WHERE a.RequestNo = RequestNo ORDER BY i.ListType, i.ItemID //
+
+DELIMITER ;

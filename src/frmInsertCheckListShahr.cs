@@ -1,12 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace SELDAREL
 {
-    // Placeholder until its own issue writes the form.
-    public class frmInsertCheckListShahr : Form
+    /// <summary>The municipality's checklist of a request, filled or changed.</summary>
+    public class frmInsertCheckListShahr : frmInsertCheckListEng
     {
-        public frmInsertCheckListShahr(int RequestNo, string EngName, int StepOrder, string IP, string HostName, bool CanEdit)
+        private const int MunicipalityList = 2;
+
+        public frmInsertCheckListShahr(int RequestNo, string EngName, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
+            : base(RequestNo, EngName, Step_Order, IP_Address, Host_Name, Can_Edit, MunicipalityList, false, "تکميل و ويرايش فرم چک ليست شهرداري")
         {
         }
     }

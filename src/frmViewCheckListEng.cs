@@ -1,12 +1,10 @@
-using System;
-using System.Windows.Forms;
-
 namespace SELDAREL
 {
-    // Placeholder until its own issue writes the form.
-    public class frmViewCheckListEng : Form
+    /// <summary>The engineering office's saved answers of a request, opened for change.</summary>
+    public class frmViewCheckListEng : frmInsertCheckListEng
     {
-        public frmViewCheckListEng(int RequestNo, string EngName, int StepOrder, string IP, string HostName, bool CanEdit)
+        public frmViewCheckListEng(int RequestNo, string EngName, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
+            : base(RequestNo, EngName, Step_Order, IP_Address, Host_Name, Can_Edit, EngineeringList, true, "ويرايش فرم چک ليست دفتر مهندسي")
         {
         }
     }

@@ -35,7 +35,7 @@ namespace SELDAREL.Tests
         public static void Reset()
         {
             Scalar("DELETE FROM Tbl_RequestInfo; DELETE FROM Tbl_WorkFlowComments; DELETE FROM Tbl_CirculationWorkFlow;" +
-                   "DELETE FROM Tbl_DataFile; DELETE FROM Tbl_Note; DELETE FROM Tbl_Paraph;" +
+                   "DELETE FROM Tbl_DataFile; DELETE FROM Tbl_Note; DELETE FROM Tbl_Paraph; DELETE FROM Tbl_CheckListAnswer;" +
                    "UPDATE Tbl_Setting SET IntervalNumber = 60;");
         }
 
