@@ -644,3 +644,18 @@ FROM Tbl_CheckListAnswer a JOIN Tbl_CheckListItem i ON i.ItemID = a.ItemID
 WHERE a.RequestNo = RequestNo ORDER BY i.ListType, i.ItemID //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- paraph
+
+DELIMITER //
+
+CREATE PROCEDURE SP_InsertParaph(IN RequestNo INT, IN UserID CHAR(36), IN ParaphNote TEXT)
+INSERT INTO Tbl_Paraph (RequestNo, User_ID, ParaphDate, ParaphTime, ParaphNote)
+VALUES (RequestNo, UserID, ShamsiDate(CURDATE()), ServerTime(), ParaphNote) //
+
+CREATE PROCEDURE SP_ListParaph(IN RequestNo INT)
+SELECT CONCAT(u.FirstName, ' ', u.LastName) AS FLName, p.ParaphDate, p.ParaphTime, p.ParaphNote
+FROM Tbl_Paraph p LEFT JOIN Tbl_Users u ON u.User_ID = p.User_ID
+WHERE p.RequestNo = RequestNo ORDER BY p.ParaphID //
+
+DELIMITER ;

@@ -1,13 +1,17 @@
-using System;
 using System.Windows.Forms;
 
 namespace SELDAREL
 {
-    // Placeholder until its own issue writes the form.
-    public class frmParaphHistory : Form
+    /// <summary>The request's paraphs, oldest first.</summary>
+    public partial class frmParaphHistory : Form
     {
-        public frmParaphHistory(int requestNo)
+        public int Request_No = 0;
+
+        public frmParaphHistory(int RequestNo)
         {
+            InitializeComponent();
+            Request_No = RequestNo;
+            dgvParaph.DataSource = StoredProcedure.Table("SP_ListParaph", "@RequestNo", RequestNo);
         }
     }
 }
