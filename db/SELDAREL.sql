@@ -659,3 +659,55 @@ FROM Tbl_Paraph p LEFT JOIN Tbl_Users u ON u.User_ID = p.User_ID
 WHERE p.RequestNo = RequestNo ORDER BY p.ParaphID //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- passwords, users and their rights
+
+DELIMITER //
+
+CREATE PROCEDURE SP_CheckPassword(IN User_ID CHAR(36), IN Password VARCHAR(100))
+SELECT COUNT(*) FROM Tbl_Users u WHERE u.User_ID = User_ID AND u.Password = SHA2(Password, 256) //
+
+CREATE PROCEDURE SP_ChangePassword(IN User_ID CHAR(36), IN Password VARCHAR(100))
+UPDATE Tbl_Users u SET u.Password = SHA2(Password, 256) WHERE u.User_ID = User_ID //
+
+CREATE PROCEDURE SP_ListUsers()
+SELECT u.User_ID, u.UserName, u.FirstName, u.LastName, u.SL_ID, l.SL_Title
+FROM Tbl_Users u JOIN Tbl_ServiceLocation l ON l.SL_ID = u.SL_ID ORDER BY u.UserName //
+
+CREATE PROCEDURE SP_ListServiceLocation()
+SELECT l.SL_ID, l.SL_Title FROM Tbl_ServiceLocation l WHERE l.SL_ID <> 0 ORDER BY l.SL_ID //
+
+CREATE PROCEDURE SP_ListSource()
+SELECT s.SourceNameEnglish, s.SourceNamePersian FROM Tbl_Source s ORDER BY s.SourceNamePersian //
+
+CREATE PROCEDURE SP_ListUserRights(IN User_ID CHAR(36))
+SELECT a.SourceNameEnglish FROM Tbl_AccessLevel a WHERE a.User_ID = User_ID //
+
+CREATE PROCEDURE SP_CheckUserName(IN UserName VARCHAR(50), IN User_ID CHAR(36))
+SELECT COUNT(*) FROM Tbl_Users u WHERE u.UserName = UserName AND u.User_ID <> User_ID //
+
+-- Adds the user when User_ID is empty, else changes it (its password only when one is given);
+-- returns the user's id.
+CREATE PROCEDURE SP_SaveUser(IN User_ID CHAR(36), IN UserName VARCHAR(50), IN Password VARCHAR(100),
+                             IN FirstName VARCHAR(50), IN LastName VARCHAR(50), IN SL_ID INT)
+BEGIN
+    DECLARE id CHAR(36) DEFAULT User_ID;
+    IF id = '00000000-0000-0000-0000-000000000000' THEN
+        SET id = UUID();
+        INSERT INTO Tbl_Users (User_ID, UserName, Password, FirstName, LastName, SL_ID)
+        VALUES (id, UserName, SHA2(Password, 256), FirstName, LastName, SL_ID);
+    ELSE
+        UPDATE Tbl_Users u SET u.UserName = UserName, u.FirstName = FirstName, u.LastName = LastName, u.SL_ID = SL_ID,
+                               u.Password = IF(Password = '', u.Password, SHA2(Password, 256))
+        WHERE u.User_ID = id;
+    END IF;
+    SELECT id AS User_ID;
+END //
+
+CREATE PROCEDURE SP_DeleteUserRights(IN User_ID CHAR(36))
+DELETE FROM Tbl_AccessLevel WHERE Tbl_AccessLevel.User_ID = User_ID //
+
+CREATE PROCEDURE SP_AddUserRight(IN User_ID CHAR(36), IN SourceNameEnglish VARCHAR(50))
+INSERT INTO Tbl_AccessLevel (User_ID, SourceNameEnglish) VALUES (User_ID, SourceNameEnglish) //
+
+DELIMITER ;
