@@ -711,3 +711,29 @@ CREATE PROCEDURE SP_AddUserRight(IN User_ID CHAR(36), IN SourceNameEnglish VARCH
 INSERT INTO Tbl_AccessLevel (User_ID, SourceNameEnglish) VALUES (User_ID, SourceNameEnglish) //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- a user's default notes
+
+DELIMITER //
+
+CREATE PROCEDURE SP_ListNotes(IN UserID CHAR(36))
+SELECT n.IDNote, n.SubjectNoteUser, n.NoteUser FROM Tbl_Note n WHERE n.UserID = UserID ORDER BY n.SubjectNoteUser //
+
+CREATE PROCEDURE SP_GetNote(IN IDNote CHAR(36))
+SELECT n.SubjectNoteUser, n.NoteUser FROM Tbl_Note n WHERE n.IDNote = IDNote //
+
+CREATE PROCEDURE SP_CheckNoteSubject(IN UserID CHAR(36), IN SubjectNoteUser VARCHAR(100), IN IDNote CHAR(36))
+SELECT COUNT(*) FROM Tbl_Note n WHERE n.UserID = UserID AND n.SubjectNoteUser = SubjectNoteUser AND n.IDNote <> IDNote //
+
+-- A new note (IDNote empty) gets a new id; else the note changes.
+CREATE PROCEDURE SP_SaveNote(IN IDNote CHAR(36), IN UserID CHAR(36), IN SubjectNoteUser VARCHAR(100), IN NoteUser TEXT)
+IF IDNote = '00000000-0000-0000-0000-000000000000' THEN
+    INSERT INTO Tbl_Note (IDNote, UserID, SubjectNoteUser, NoteUser) VALUES (UUID(), UserID, SubjectNoteUser, NoteUser);
+ELSE
+    UPDATE Tbl_Note n SET n.SubjectNoteUser = SubjectNoteUser, n.NoteUser = NoteUser WHERE n.IDNote = IDNote;
+END IF //
+
+CREATE PROCEDURE SP_DeleteNote(IN IDNote CHAR(36))
+DELETE FROM Tbl_Note WHERE Tbl_Note.IDNote = IDNote //
+
+DELIMITER ;
