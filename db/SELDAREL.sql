@@ -205,7 +205,7 @@ CREATE VIEW VW_RequestInfo AS
 SELECT r.RequestNo, r.WorkFlowID, w.WorkFlowTitle, r.CityID, c.CityName, r.District, r.Region, r.Block, r.House,
        r.NosaziCode, r.CertificateNo, r.CertificateDate, r.SL_ID, r.InitialSL_ID, il.SL_Title AS InitialLocation,
        CONCAT(u.FirstName, ' ', u.LastName) AS InitialUser, r.RequestDate, r.CreateTime, r.CI_Status, st.Status,
-       r.StepOrder, CONCAT(s.Step_Title, ' / ', IFNULL(l.SL_Title, 'نامشخص')) AS Step_Title_SL_Title,
+       r.StepOrder, s.Step_Title, CONCAT(s.Step_Title, ' / ', IFNULL(l.SL_Title, 'نامشخص')) AS Step_Title_SL_Title,
        CASE WHEN EXISTS (SELECT 1 FROM Tbl_CirculationWorkFlow cw
                          WHERE cw.RequestNo = r.RequestNo AND cw.StepOrder = 2 AND cw.SendStatus = 1)
             THEN 'بلی' ELSE 'خیر' END AS CheckMunicipality
@@ -735,5 +735,29 @@ END IF //
 
 CREATE PROCEDURE SP_DeleteNote(IN IDNote CHAR(36))
 DELETE FROM Tbl_Note WHERE Tbl_Note.IDNote = IDNote //
+
+DELIMITER ;
+
+-- ---------------------------------------------------------------- reports
+
+DELIMITER //
+
+-- Sends (SendStatus 0) and returns (1) per user and step reached, between two optional Shamsi
+-- dates (yyyy/MM/dd texts compare in date order); a non-admin sees only his own.
+CREATE PROCEDURE SP_UserPerformance(IN UserName VARCHAR(50), IN IsAdmin INT, IN FromDate VARCHAR(10), IN ToDate VARCHAR(10))
+SELECT CONCAT(u.FirstName, ' ', u.LastName) AS FLName, s.Step_Title,
+       CAST(SUM(c.SendStatus = 0) AS SIGNED) AS SentCount, CAST(SUM(c.SendStatus = 1) AS SIGNED) AS ReturnedCount
+FROM Tbl_CirculationWorkFlow c
+JOIN Tbl_Users u ON u.User_ID = c.User_ID
+JOIN Tbl_CIStep s ON s.StepID = c.StepID
+WHERE (IsAdmin = 1 OR u.UserName = UserName) AND c.SendStatus IN (0, 1)
+  AND (FromDate = '' OR c.CirculationDate >= FromDate) AND (ToDate = '' OR c.CirculationDate <= ToDate)
+GROUP BY u.User_ID, u.FirstName, u.LastName, s.StepOrder, s.Step_Title
+ORDER BY FLName, s.StepOrder //
+
+CREATE PROCEDURE SP_ReportForNezam(IN FromDate VARCHAR(10), IN ToDate VARCHAR(10))
+SELECT v.RequestNo, v.CityName, v.NosaziCode, v.CertificateNo, v.CertificateDate, v.InitialUser, v.RequestDate,
+       v.Step_Title, v.Status
+FROM VW_RequestInfo v WHERE v.RequestDate BETWEEN FromDate AND ToDate ORDER BY v.RequestNo //
 
 DELIMITER ;

@@ -38,7 +38,7 @@ namespace SELDAREL.Tests
                    "DELETE FROM Tbl_DataFile; DELETE FROM Tbl_Note; DELETE FROM Tbl_Paraph; DELETE FROM Tbl_CheckListAnswer;" +
                    "UPDATE Tbl_Setting SET IntervalNumber = 60;" +
                    "DELETE FROM Tbl_Users WHERE UserName NOT IN ('admin', 'office1'); UPDATE Tbl_Users SET Password = SHA2(UserName, 256);" +
-                   "DELETE FROM Tbl_AccessLevel WHERE User_ID NOT IN (SELECT User_ID FROM Tbl_Users);");
+                   "DELETE FROM Tbl_AccessLevel WHERE User_ID NOT IN (SELECT User_ID FROM Tbl_Users) OR SourceNameEnglish = 'tsmiUserPerformance';");
         }
 
         /// <summary>A live file of office1's on the request.</summary>
