@@ -7,27 +7,14 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class CheckListTests : IDisposable
+    public class CheckListTests : MainWindowTest
     {
         private readonly string output = Path.Combine(Path.GetTempPath(), "seldarel-checklist-" + Guid.NewGuid().ToString("N") + ".txt");
-        private frmMain main;
 
-        public CheckListTests()
+        public override void Dispose()
         {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
+            base.Dispose();
             File.Delete(output);
-        }
-
-        private void Open(int request)
-        {
-            main = Ui.Main("admin", 1);
-            Ui.Select(main, "dgvRequest", request);
         }
 
         private static Action<Form> Answer(int row, int met, string comment, int expectedRows)

@@ -7,21 +7,18 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class FileTests : IDisposable
+    public class FileTests : MainWindowTest
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "seldarel-test-" + Guid.NewGuid().ToString("N"));
-        private frmMain main;
 
         public FileTests()
         {
-            Db.Reset();
             Directory.CreateDirectory(folder);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            if (main != null)
-                main.Dispose();
+            base.Dispose();
             Directory.Delete(folder, true);
         }
 
@@ -30,12 +27,6 @@ namespace SELDAREL.Tests
             var path = Path.Combine(folder, name);
             File.WriteAllBytes(path, Enumerable.Range(0, size).Select(i => (byte) (i * 7 + name.Length)).ToArray());
             return path;
-        }
-
-        private void Open(int request)
-        {
-            main = Ui.Main("admin", 1);
-            Ui.Select(main, "dgvRequest", request);
         }
 
         private static Action<Form> AddFile(string comment)

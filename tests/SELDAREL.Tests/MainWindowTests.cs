@@ -7,21 +7,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : MainWindowTest
     {
-        private frmMain main;
-
-        public MainWindowTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
         private string[] RequestNumbers()
         {
             return Ui.Rows(main, "dgvRequest").Select(r => r[0]).ToArray();

@@ -5,21 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class NewRequestTests : IDisposable
+    public class NewRequestTests : MainWindowTest
     {
-        private frmMain main;
-
-        public NewRequestTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
         private static void Fill(Form form, string district, string certificateNo)
         {
             Ui.Find<ComboBox>(form, "cmbCity").SelectedIndex = 0;

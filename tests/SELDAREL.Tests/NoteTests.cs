@@ -5,21 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class NoteTests : IDisposable
+    public class NoteTests : MainWindowTest
     {
-        private frmMain main;
-
-        public NoteTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
         private static Action<Form> Write(string subject, string text)
         {
             return form =>

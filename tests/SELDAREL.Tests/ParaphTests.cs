@@ -5,27 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class ParaphTests : IDisposable
+    public class ParaphTests : MainWindowTest
     {
-        private frmMain main;
-
-        public ParaphTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
-        private void Open(int request)
-        {
-            main = Ui.Main("admin", 1);
-            Ui.Select(main, "dgvRequest", request);
-        }
-
         private static Action<Form> SendToCompositeMaps()
         {
             return form =>

@@ -5,21 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class ReportTests : IDisposable
+    public class ReportTests : MainWindowTest
     {
-        private frmMain main;
-
-        public ReportTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
         private static Action<Form> Show(string from, string to)
         {
             return form =>

@@ -5,27 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class RevokeAndCirculationTests : IDisposable
+    public class RevokeAndCirculationTests : MainWindowTest
     {
-        private frmMain main;
-
-        public RevokeAndCirculationTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
-        private void Open(int request)
-        {
-            main = Ui.Main("admin", 1);
-            Ui.Select(main, "dgvRequest", request);
-        }
-
         [Fact]
         public void RevokeStoresTheReasonAndTakesTheRequestOffTheList()
         {

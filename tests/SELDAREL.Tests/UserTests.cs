@@ -5,21 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class UserTests : IDisposable
+    public class UserTests : MainWindowTest
     {
-        private frmMain main;
-
-        public UserTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
         private static Action<Form> Passwords(string current, string fresh, string repeat)
         {
             return form =>

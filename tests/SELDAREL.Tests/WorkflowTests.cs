@@ -5,27 +5,8 @@ using Xunit;
 
 namespace SELDAREL.Tests
 {
-    public class WorkflowTests : IDisposable
+    public class WorkflowTests : MainWindowTest
     {
-        private frmMain main;
-
-        public WorkflowTests()
-        {
-            Db.Reset();
-        }
-
-        public void Dispose()
-        {
-            if (main != null)
-                main.Dispose();
-        }
-
-        private void Open(int request, string user = "admin", int isAdmin = 1)
-        {
-            main = Ui.Main(user, isAdmin);
-            Ui.Select(main, "dgvRequest", request);
-        }
-
         private static string Moves(int request)
         {
             return (string) Db.Scalar(
