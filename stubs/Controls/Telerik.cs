@@ -141,7 +141,7 @@ namespace Telerik.WinControls.UI
         {
             var row = new GridViewRowInfo(grid.MasterTemplate.Columns.Count, i => i < values.Length ? values[i] : null);
             rows.Add(row);
-            grid.ShowRows();
+            grid.ShowRow(row);
             return row;
         }
 
@@ -290,12 +290,25 @@ namespace Telerik.WinControls.UI
         internal void ShowRows()
         {
             view.Rows.Clear();
+            foreach (var row in Rows.All)
+                ShowRow(row);
+            if (Rows.Count == 0)
+                ShowSummary();
+        }
+
+        /// <summary>Adds one model row to the view and updates the summary.</summary>
+        internal void ShowRow(GridViewRowInfo row)
+        {
             if (view.Columns.Count == MasterTemplate.Columns.Count && view.Columns.Count > 0)
-                foreach (var row in Rows.All)
-                {
-                    var index = view.Rows.Add(row.Cells.ConvertAll(cell => cell.Value).ToArray());
-                    view.Rows[index].Tag = row;
-                }
+            {
+                var index = view.Rows.Add(row.Cells.ConvertAll(cell => cell.Value).ToArray());
+                view.Rows[index].Tag = row;
+            }
+            ShowSummary();
+        }
+
+        private void ShowSummary()
+        {
             var totals = new List<string>();
             foreach (var summaryRow in MasterTemplate.SummaryRowsBottom)
                 foreach (var item in summaryRow.Items)
