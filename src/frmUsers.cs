@@ -25,7 +25,7 @@ namespace SELDAREL
             foreach (DataRow source in Sources.Rows)
                 chkRights.Items.Add(source["SourceNamePersian"].ToString());
             dgvUsers.DataSource = StoredProcedure.Table("SP_ListUsers");
-            btnNew_Click(this, EventArgs.Empty);
+            Shown += btnNew_Click;
         }
 
         private void dgvUsers_SelectionChanged(object sender, EventArgs e)
@@ -75,6 +75,7 @@ namespace SELDAREL
                 StoredProcedure.Scalar("SP_AddUserRight", "@User_ID", userID, "@SourceNameEnglish", Sources.Rows[index]["SourceNameEnglish"]);
             FarsiMessegeBox.Show("کاربر ذخیره گردید", "توجّه", FMessegeBoxButtons.OK, FMessegeBoxIcons.Information);
             dgvUsers.DataSource = StoredProcedure.Table("SP_ListUsers");
+            btnNew_Click(this, EventArgs.Empty);
         }
     }
 }

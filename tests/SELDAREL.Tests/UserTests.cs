@@ -39,7 +39,6 @@ namespace SELDAREL.Tests
 
         private static void Fill(Form form, string userName, string location, params string[] rights)
         {
-            Ui.Click(form, "btnNew");
             Ui.Find<TextBox>(form, "txtUserName").Text = userName;
             Ui.Find<TextBox>(form, "txtFirstName").Text = "سارا";
             Ui.Find<TextBox>(form, "txtLastName").Text = "احمدی";
@@ -66,11 +65,16 @@ namespace SELDAREL.Tests
                        Ui.Select(form, "dgvUsers", Db.Scalar("SELECT User_ID FROM Tbl_Users WHERE UserName = 'region1'"));
                        Ui.Find<TextBox>(form, "txtFirstName").Text = "زهرا";
                        Ui.Click(form, "btnSave");
+                       Fill(form, "region2", "شهرداري منطقه يک");
                        form.Close();
                    },
                    Ui.Message("کاربر ذخیره گردید"),
+                   Ui.Message("کاربر ذخیره گردید"),
                    Ui.Message("کاربر ذخیره گردید"));
             main.Dispose();
+            Assert.Equal(4, Db.Count("SELECT COUNT(*) FROM Tbl_Users"));
+            Assert.Equal(1, Db.Count("SELECT COUNT(*) FROM Tbl_Users WHERE UserName = 'admin' AND FirstName = 'مدیر'" +
+                                     " AND NOT EXISTS (SELECT * FROM Tbl_AccessLevel a WHERE a.User_ID = Tbl_Users.User_ID)"));
 
             main = Ui.Main("region1", 0);
 
@@ -88,12 +92,12 @@ namespace SELDAREL.Tests
             Ui.Run(() => Ui.Click(main, "tsmiUsers"),
                    form =>
                    {
-                       Fill(form, "office1", "دفتر مهندسی شماره ۲");
                        Fill(form, "office2", "");
+                       Fill(form, "office1", "دفتر مهندسی شماره ۲");
                        form.Close();
                    },
-                   Ui.Message("این نام کاربری قبلاً ثبت شده است"),
-                   Ui.Message("لطفاً نام کاربری، نام، نام خانوادگی، محل خدمت"));
+                   Ui.Message("لطفاً نام کاربری، نام، نام خانوادگی، محل خدمت"),
+                   Ui.Message("این نام کاربری قبلاً ثبت شده است"));
 
             Assert.Equal(2, Db.Count("SELECT COUNT(*) FROM Tbl_Users"));
             Assert.Equal(1001, Db.Count("SELECT SL_ID FROM Tbl_Users WHERE UserName = 'office1'"));
