@@ -48,7 +48,8 @@ namespace SELDAREL
         {
             SelectedUserID = Guid.Empty;
             txtUserName.Text = txtFirstName.Text = txtLastName.Text = txtPassword.Text = "";
-            cmbLocation.SelectedIndex = -1;
+            // A bound combo box falls back to its first item on the first -1; the second one clears it.
+            cmbLocation.SelectedIndex = cmbLocation.SelectedIndex = -1;
             for (var i = 0; i < chkRights.Items.Count; i++)
                 chkRights.SetItemChecked(i, false);
         }

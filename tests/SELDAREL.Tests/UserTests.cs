@@ -44,7 +44,8 @@ namespace SELDAREL.Tests
             Ui.Find<TextBox>(form, "txtLastName").Text = "احمدی";
             Ui.Find<TextBox>(form, "txtPassword").Text = "pass";
             var locations = Ui.Find<ComboBox>(form, "cmbLocation");
-            locations.SelectedIndex = locations.FindStringExact(location);
+            if (location != "")
+                locations.SelectedIndex = locations.FindStringExact(location);
             var rightList = Ui.Find<CheckedListBox>(form, "chkRights");
             foreach (var right in rights)
                 rightList.SetItemChecked(rightList.FindStringExact(right), true);
