@@ -46,6 +46,7 @@ namespace SELDAREL
 
         private void btnNew_Click(object sender, EventArgs e)
         {
+            dgvUsers.ClearSelection();
             SelectedUserID = Guid.Empty;
             txtUserName.Text = txtFirstName.Text = txtLastName.Text = txtPassword.Text = "";
             // A bound combo box falls back to its first item on the first -1; the second one clears it.

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,6 +53,17 @@ namespace SELDAREL.Tests
             Ui.Click(form, "btnSave");
         }
 
+        /// <summary>Chooses the grid's first row, as a click does, and checks that the fields hold that user.</summary>
+        private static void ChooseFirstUser(Form form)
+        {
+            var grid = Ui.Find<DataGridView>(form, "dgvUsers");
+            var cell = grid.GetCellDisplayRectangle(1, 0, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (var handler in new[] {"OnMouseDown", "OnMouseUp"})
+                typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] {click});
+            Assert.Equal(Ui.Rows(form, "dgvUsers")[0][1], Ui.Find<TextBox>(form, "txtUserName").Text);
+        }
+
         [Fact]
         public void AddedUserStartsWithExactlyItsRightAndItsLocationsRequests()
         {
@@ -67,6 +79,7 @@ namespace SELDAREL.Tests
                        Ui.Find<TextBox>(form, "txtFirstName").Text = "زهرا";
                        Ui.Click(form, "btnSave");
                        Fill(form, "region2", "شهرداري منطقه يک");
+                       ChooseFirstUser(form);
                        form.Close();
                    },
                    Ui.Message("کاربر ذخیره گردید"),
@@ -93,6 +106,8 @@ namespace SELDAREL.Tests
             Ui.Run(() => Ui.Click(main, "tsmiUsers"),
                    form =>
                    {
+                       ChooseFirstUser(form);
+                       Ui.Click(form, "btnNew");
                        Fill(form, "office2", "");
                        Fill(form, "office1", "دفتر مهندسی شماره ۲");
                        form.Close();
