@@ -218,6 +218,12 @@ JOIN Tbl_RequestStatus st ON st.CI_Status = r.CI_Status
 JOIN Tbl_CIStep s ON s.StepID = r.StepID
 LEFT JOIN Tbl_ServiceLocation l ON l.SL_ID = r.SL_ID;
 
+-- Where a request sent back to order 3 (correction by the engineering office) may go: the office
+-- that registered it.
+CREATE VIEW VW_BackServiceLocation AS
+SELECT r.RequestNo, r.InitialSL_ID AS SLID, l.SL_Title AS ServiceLocation
+FROM Tbl_RequestInfo r JOIN Tbl_ServiceLocation l ON l.SL_ID = r.InitialSL_ID;
+
 -- ---------------------------------------------------------------- server date and time
 
 DELIMITER //

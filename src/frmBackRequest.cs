@@ -166,8 +166,8 @@ namespace SELDAREL
 				Step_ID=Guid.Parse(DR["StepID"].ToString().Trim());
 				DR.Close();
 				CmdMain.Parameters.Clear();
-				// A step ID that matches none of the branches leaves lbStepOrder and the location
-				// list as the previous selection set them.
+				// Every step the constructor offers has a branch below. A step ID that matches none
+				// leaves lbStepOrder and the location list as the previous selection set them.
 				if(Step_ID==Guid.Parse("BD55A085-BDF3-4AFD-AAA0-8B37C0417D7F"))
 				{
 					cmbLocation.Items.Clear();
@@ -178,6 +178,21 @@ namespace SELDAREL
 					while(DRLocation.Read())
 					{
 						cmbLocation.Items.Add(DRLocation["InitialLocation"].ToString().Trim());
+					}
+					DRLocation.Close();
+				}
+				//Step: CHK_Access_Router 3
+				else if(Step_ID==Guid.Parse("4C7CF965-5F1E-4319-9A54-434865AB4BE4"))
+				{
+					cmbLocation.Items.Clear();
+					lbStepOrder.Text="3";
+					// Order 3 offers every distinct service location recorded for this request in
+					// VW_BackServiceLocation. Only the ServiceLocation column is shown.
+					CmdMain.CommandText="SELECT Distinct RequestNo,SLID,ServiceLocation FROM VW_BackServiceLocation Where RequestNo=" + Request_No;
+					SqlDataReader DRLocation=CmdMain.ExecuteReader();
+					while(DRLocation.Read())
+					{
+						cmbLocation.Items.Add(DRLocation["ServiceLocation"].ToString().Trim());
 					}
 					DRLocation.Close();
 				}
@@ -288,6 +303,19 @@ namespace SELDAREL
 					}
 					DRLocation.Close();
 				}
+				//Step: CHK_Access_Router 3
+				else if(Step_ID==Guid.Parse("4C7CF965-5F1E-4319-9A54-434865AB4BE4"))
+				{
+					cmbLocation.Items.Clear();
+					lbStepOrder.Text="3";
+					CmdMain.CommandText="SELECT Distinct RequestNo,SLID,ServiceLocation FROM VW_BackServiceLocation Where RequestNo=" + Request_No;
+					SqlDataReader DRLocation=CmdMain.ExecuteReader();
+					while(DRLocation.Read())
+					{
+						cmbLocation.Items.Add(DRLocation["ServiceLocation"].ToString().Trim());
+					}
+					DRLocation.Close();
+				}
 				//Queue 5-1-1
 				else if(Step_ID==Guid.Parse("5BCD4EF6-34BF-48CC-A5EF-19C97ACD5814"))
 				{
@@ -326,8 +354,8 @@ namespace SELDAREL
 		}
 
 		/// <summary>
-		/// Same flow as cmbStepID_SelectedIndexChanged, with extra branches for target orders 3 and
-		/// 6. A final branch treats every other step ID as order 5.
+		/// Same flow as cmbStepID_SelectedIndexChanged, with an extra branch for target order 6.
+		/// A final branch treats every other step ID as order 5.
 		/// </summary>
 		private void ChangecmbStepIDOld()
 		{
@@ -970,6 +998,16 @@ namespace SELDAREL
 			txtBackComment.Text=DR["NoteUser"].ToString().Trim();
 			DR.Close();
 			CmdMain.Parameters.Clear();
+		}
+
+		/// <summary>
+		/// The form is shown once and dropped, so the connection opened in the constructor is
+		/// released when it closes.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			ConMain.Close();
+			base.OnFormClosed(e);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -171,19 +171,21 @@ namespace SELDAREL
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            var ConTime = new SqlConnection();
-            ConTime.ConnectionString = ConnectionSELDAREL;
-            ConTime.Open();
-            var CmdTime = new SqlCommand();
-            CmdTime.Connection = ConTime;
-            CmdTime.CommandType = CommandType.StoredProcedure;
-            CmdTime.CommandText = "SP_SELECTGETDATE";
-            // The procedure must return a datetime; the cast fails on null or any other type.
-            var datetime = (DateTime) CmdTime.ExecuteScalar();
-            // Each part is zero-padded to two digits, so 9:5:3 is shown as "09:05:03".
-            tslbTime.Text = datetime.Hour.ToString("00").Trim() + ":" + datetime.Minute.ToString("00").Trim() + ":" +
-                            datetime.Second.ToString("00").Trim();
-            ConTime.Close();
+            using (var ConTime = new SqlConnection())
+            {
+                ConTime.ConnectionString = ConnectionSELDAREL;
+                ConTime.Open();
+                var CmdTime = new SqlCommand();
+                CmdTime.Connection = ConTime;
+                CmdTime.CommandType = CommandType.StoredProcedure;
+                CmdTime.CommandText = "SP_SELECTGETDATE";
+                // The procedure must return a datetime; the cast fails on null or any other type.
+                var datetime = (DateTime) CmdTime.ExecuteScalar();
+                // Each part is zero-padded to two digits, so 9:5:3 is shown as "09:05:03".
+                tslbTime.Text = datetime.Hour.ToString("00").Trim() + ":" + datetime.Minute.ToString("00").Trim() + ":" +
+                                datetime.Second.ToString("00").Trim();
+                ConTime.Close();
+            }
         }
 
         /// <summary>
@@ -1018,6 +1020,7 @@ namespace SELDAREL
                 // The procedure must return one non-null binary value; the cast fails on anything
                 // else.
                 buffer = (byte[]) CmdView.ExecuteScalar();
+                ConView.Close();
                 // FileMode.OpenOrCreate does not truncate. This works only because the folder was
                 // just created or emptied, so the file is always new.
                 var ws = new FileStream(fileURL, FileMode.OpenOrCreate, FileAccess.Write);
@@ -1029,10 +1032,17 @@ namespace SELDAREL
             else
             {
                 // Every file in TempFolder is deleted, not only earlier help copies, so the folder
-                // must hold nothing else.
+                // must hold nothing else. A copy still open in a viewer stays; the new copy takes
+                // another name.
                 foreach (string file in Directory.GetFiles(TempFolder))
                 {
-                    File.Delete(file);
+                    try
+                    {
+                        File.Delete(file);
+                    }
+                    catch (IOException)
+                    {
+                    }
                 }
                 var random = new Random();
                 var randomNumber = random.Next();
@@ -1046,6 +1056,7 @@ namespace SELDAREL
                 CmdView.CommandType = CommandType.StoredProcedure;
                 CmdView.CommandText = "SP_ShowHelpFileForExe";
                 buffer = (byte[]) CmdView.ExecuteScalar();
+                ConView.Close();
 
                 var ws = new FileStream(fileURL, FileMode.OpenOrCreate, FileAccess.Write);
                 ws.Write(buffer, 0, buffer.Length);

@@ -61,7 +61,7 @@ namespace SELDAREL
             // the designer's buttons. The connection string must be complete before that call too.
             this.ConnectionSELDAREL += CryptorEngine.Decrypt(Properties.Settings.Default.SELDARELConnection.ToString(), true);
             this.ConMain.ConnectionString = this.ConnectionSELDAREL;
-            // This connection stays open for the form's lifetime. Each search and the rights
+            // This connection stays open until the form closes. Each search and the rights
             // lookup still open their own connection.
             this.ConMain.Open();
             this.CmdMain.Connection = this.ConMain;
@@ -125,8 +125,9 @@ namespace SELDAREL
         {
             if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
                 e.Handled = true;
-            // On every key press, any code box left empty is refilled with "0". This lets the "!=
-            // 0" tests and int.Parse in SearchRequest always see a number.
+            // On every key press, any code box left empty is refilled with "0". This runs before
+            // the key itself takes effect, so a box emptied by backspace stays empty; SearchRequest
+            // reads an empty box, or a number past int's range, as 0, which no request has.
             if (this.tstxtDistrict.Text.Trim() == "")
                 this.tstxtDistrict.Text = "0";
             if (this.tstxtRegion.Text.Trim() == "")
@@ -182,10 +183,10 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByNosaziCodeAndSLIDForExe";
-                    sqlCommand.Parameters.AddWithValue("@District", (object)int.Parse(this.tstxtDistrict.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@Region", (object)int.Parse(this.tstxtRegion.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@Block", (object)int.Parse(this.tstxtBlock.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@House", (object)int.Parse(this.tstxtHouse.Text.Trim()));
+                    sqlCommand.Parameters.AddWithValue("@District", (object)(int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0));
+                    sqlCommand.Parameters.AddWithValue("@Region", (object)(int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0));
+                    sqlCommand.Parameters.AddWithValue("@Block", (object)(int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0));
+                    sqlCommand.Parameters.AddWithValue("@House", (object)(int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0));
                     sqlCommand.Parameters.AddWithValue("@SLID", (object)this.SLID);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
@@ -217,7 +218,7 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByRequestNoAndSLIDForExe";
-                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)int.Parse(this.tstxtRequestNo.Text.Trim()));
+                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)(int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0));
                     sqlCommand.Parameters.AddWithValue("@SLID", (object)this.SLID);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
@@ -241,10 +242,10 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByNosaziCodeForExe";
-                    sqlCommand.Parameters.AddWithValue("@District", (object)int.Parse(this.tstxtDistrict.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@Region", (object)int.Parse(this.tstxtRegion.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@Block", (object)int.Parse(this.tstxtBlock.Text.Trim()));
-                    sqlCommand.Parameters.AddWithValue("@House", (object)int.Parse(this.tstxtHouse.Text.Trim()));
+                    sqlCommand.Parameters.AddWithValue("@District", (object)(int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0));
+                    sqlCommand.Parameters.AddWithValue("@Region", (object)(int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0));
+                    sqlCommand.Parameters.AddWithValue("@Block", (object)(int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0));
+                    sqlCommand.Parameters.AddWithValue("@House", (object)(int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0));
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
@@ -268,7 +269,7 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByRequestNoForExe";
-                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)int.Parse(this.tstxtRequestNo.Text.Trim()));
+                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)(int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0));
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
@@ -351,6 +352,16 @@ namespace SELDAREL
                 e.CellElement.RightToLeft = false;
             else
                 e.CellElement.ResetValue(RadElement.RightToLeftProperty, ValueResetFlags.Local);
+        }
+
+        /// <summary>
+        /// The form is shown once and dropped, so the connection opened in the constructor is
+        /// released when it closes.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            this.ConMain.Close();
+            base.OnFormClosed(e);
         }
 
         protected override void Dispose(bool disposing)

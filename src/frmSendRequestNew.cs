@@ -57,7 +57,7 @@ namespace SELDAREL
         /// </summary>
         private void cmbStepID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection ConNote = new SqlConnection();
             ConNote.ConnectionString = ConnectionString;
             ConNote.Open();
@@ -82,7 +82,7 @@ namespace SELDAREL
         /// </summary>
         private void cmbUserNote_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection ConNote = new SqlConnection();
             ConNote.ConnectionString = ConnectionString;
             ConNote.Open();
@@ -222,7 +222,7 @@ namespace SELDAREL
         {
             SLID = GetSLID;
             NextStepOrder = Next_StepOrder;
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection Con = new SqlConnection();
             Con.ConnectionString = ConnectionString;
             Con.Open();
@@ -250,7 +250,7 @@ namespace SELDAREL
 
         private void InitStepForSend()
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection Con = new SqlConnection();
             Con.ConnectionString = ConnectionString;
             Con.Open();
@@ -274,7 +274,7 @@ namespace SELDAREL
 
         private void InitListUserNote()
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection Con = new SqlConnection();
             Con.ConnectionString = ConnectionString;
             Con.Open();
@@ -305,7 +305,7 @@ namespace SELDAREL
             get
             {
                 int _Next_StepOrder = 0;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -336,7 +336,7 @@ namespace SELDAREL
             get
             {
                 int _SLID = 0;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -362,7 +362,7 @@ namespace SELDAREL
             get
             {
                 bool _HasArchiveDWG = false;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -390,7 +390,7 @@ namespace SELDAREL
             get
             {
                 bool _HasArchivePDF = false;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -417,7 +417,7 @@ namespace SELDAREL
             get
             {
                 bool _HasArchivePDFLicence = false;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -446,7 +446,7 @@ namespace SELDAREL
             get
             {
                 bool _CheckParaph = false;
-                ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+                ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
                 SqlConnection Con = new SqlConnection();
                 Con.ConnectionString = ConnectionString;
                 Con.Open();
@@ -475,7 +475,7 @@ namespace SELDAREL
         /// </summary>
         private void Step_Order()
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection Con = new SqlConnection();
             Con.ConnectionString = ConnectionString;
             Con.Open();
@@ -498,7 +498,7 @@ namespace SELDAREL
         /// </summary>
         private void GetWorkFlowID()
         {
-            ConnectionString += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
+            ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
             SqlConnection Con = new SqlConnection();
             Con.ConnectionString = ConnectionString;
             Con.Open();

@@ -27,35 +27,37 @@ namespace SELDAREL
 
             richTextBoxNote.Clear();
 
-            SqlConnection SConnection = new SqlConnection();
-            SConnection.ConnectionString = ConnectionSELDAREL;
-            SConnection.Open();
-
-            SqlCommand cmd = new SqlCommand();
-
-            cmd.Connection = SConnection;
-            cmd.CommandType = CommandType.StoredProcedure;
-            cmd.CommandText = "SP_ListCommentsForSelectedRequest";
-
-            cmd.Parameters.AddWithValue("@RequestNo", RequestNo);
-
-            SqlDataReader dr = cmd.ExecuteReader();
-
-            // Each row becomes a "[FLName]-[CommentDate]-[CommentTime]:" header line, then the
-            // comment text, then a blank line. With no rows the box stays empty because it was
-            // cleared above.
-            while (dr.Read())
+            using (SqlConnection SConnection = new SqlConnection())
             {
-                richTextBoxNote.Text +=
-                    "[" + dr["FLName"].ToString().Trim() + "]-[" +
-                    dr["CommentDate"].ToString().Trim() + "]-[" +
-                    dr["CommentTime"].ToString().Trim() + "]:\r\n" +
-                    dr["Comments"].ToString().Trim() + "\r\n\r\n";
+                SConnection.ConnectionString = ConnectionSELDAREL;
+                SConnection.Open();
+
+                SqlCommand cmd = new SqlCommand();
+
+                cmd.Connection = SConnection;
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandText = "SP_ListCommentsForSelectedRequest";
+
+                cmd.Parameters.AddWithValue("@RequestNo", RequestNo);
+
+                SqlDataReader dr = cmd.ExecuteReader();
+
+                // Each row becomes a "[FLName]-[CommentDate]-[CommentTime]:" header line, then the
+                // comment text, then a blank line. With no rows the box stays empty because it was
+                // cleared above.
+                while (dr.Read())
+                {
+                    richTextBoxNote.Text +=
+                        "[" + dr["FLName"].ToString().Trim() + "]-[" +
+                        dr["CommentDate"].ToString().Trim() + "]-[" +
+                        dr["CommentTime"].ToString().Trim() + "]:\r\n" +
+                        dr["Comments"].ToString().Trim() + "\r\n\r\n";
+                }
+                dr.Close();
+
+
+                SConnection.Close();
             }
-            dr.Close();
-
-
-            SConnection.Close();
 
         }
 

@@ -36,7 +36,8 @@ namespace SELDAREL.Tests
         {
             Scalar("DELETE FROM Tbl_RequestInfo; DELETE FROM Tbl_WorkFlowComments; DELETE FROM Tbl_CirculationWorkFlow;" +
                    "DELETE FROM Tbl_DataFile; DELETE FROM Tbl_Note; DELETE FROM Tbl_Paraph; DELETE FROM Tbl_CheckListAnswer;" +
-                   "UPDATE Tbl_Setting SET IntervalNumber = 60;" +
+                   "UPDATE Tbl_Setting SET IntervalNumber = 60; UPDATE Tbl_CIStep SET Activated = (StepOrder <> 3);" +
+                   "DELETE FROM Tbl_StepFileGroup WHERE StepOrder = 13 AND CI_FileGroup <> 5;" +
                    "DELETE FROM Tbl_Users WHERE UserName NOT IN ('admin', 'office1'); UPDATE Tbl_Users SET Password = SHA2(UserName, 256);" +
                    "DELETE FROM Tbl_AccessLevel WHERE User_ID NOT IN (SELECT User_ID FROM Tbl_Users) OR SourceNameEnglish = 'tsmiUserPerformance';");
         }

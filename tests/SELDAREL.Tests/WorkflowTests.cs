@@ -31,6 +31,7 @@ namespace SELDAREL.Tests
                        Ui.Find<ComboBox>(form, "cmbUserNote").SelectedIndex = 0;
                        Assert.Equal("مدارک کامل است", Ui.Find<TextBox>(form, "txtSendComment").Text);
                        Ui.Click(form, "btnSend");
+                       Assert.Equal(Db.Connection, ((frmSendRequestNew) form).ConnectionString);
                    });
 
             Assert.Equal("2|1|2:0:" + Db.Admin + "|مدارک کامل است", Moves(request));
@@ -75,6 +76,28 @@ namespace SELDAREL.Tests
                    });
 
             Assert.Equal("2|1|12:1:" + Db.Admin + "|نقشه اصلاح شود", Moves(request));
+        }
+
+        [Fact]
+        public void SendBackToStep3AfterFirstPickingStep1TakesStep3AndItsLocation()
+        {
+            Db.Scalar("UPDATE Tbl_CIStep SET Activated = 1 WHERE StepOrder = 3");
+            var request = Db.Request(stepOrder: 2, slid: 1);
+            Open(request);
+
+            Ui.Run(() => Ui.Click(main, "tsbtnBack"),
+                   form =>
+                   {
+                       var steps = Ui.Find<ComboBox>(form, "cmbStepID");
+                       steps.SelectedItem = "ثبت درخواست در دفتر مهندسی";
+                       Ui.Find<ComboBox>(form, "cmbLocation").SelectedIndex = 0;
+                       steps.SelectedItem = "اصلاح توسط دفتر مهندسی";
+                       Ui.Find<ComboBox>(form, "cmbLocation").SelectedIndex = 0;
+                       Ui.Find<TextBox>(form, "txtBackComment").Text = "نقشه اصلاح شود";
+                       Ui.Click(form, "btnBack");
+                   });
+
+            Assert.Equal("3|1001|2:1:" + Db.Admin + "|نقشه اصلاح شود", Moves(request));
         }
 
         [Fact]
@@ -142,6 +165,8 @@ namespace SELDAREL.Tests
             Ui.Run(() => Ui.Click(main, "tsmiResponder"),
                    form =>
                    {
+                       Search("", "0-0-0-0", 0)(form);
+                       Search("0", "-2-3-4", 0)(form);
                        Search(other.ToString(), "0-0-0-0", 1)(form);
                        Assert.Equal(new[] {other.ToString()}, Ui.Rows(form, "dgvRequest").Select(r => r[0]));
                        Search("0", "1-2-3-4", 2)(form);
