@@ -42,6 +42,7 @@ namespace SELDAREL
             rd.Read();
             Extention = rd["StepExtentionFile"].ToString().Trim();
             rd.Close();
+            ConMain.Close();
 
             // This sets CI_FileGroup and fills the combo, and the save check depends on both.
             InitCIFileGroup();
@@ -99,6 +100,7 @@ namespace SELDAREL
             // Zero goes straight to the insert; any other value goes to the branch where a drawing
             // first removes the stored one.
             int result = (int)CmdMain.ExecuteScalar();
+            ConMain.Close();
 
             if (result == 0)
             {
@@ -145,10 +147,9 @@ namespace SELDAREL
             }
             else
             {
-                // lbKindFile holds the Path.GetExtension result with its dot, and this comparison
-                // is case-sensitive, so "plan.dwg" matches but "PLAN.DWG" takes the plain insert
-                // branch.
-                if (lbKindFile.Text == ".dwg")
+                // lbKindFile holds the Path.GetExtension result with its dot, in the file's own
+                // case, so "plan.dwg" and "PLAN.DWG" both match.
+                if (lbKindFile.Text.ToLower() == ".dwg")
                 {
                     SqlConnection ConnectionSql = new SqlConnection();
                     ConnectionSql.ConnectionString = ConnectionSELDAREL;
@@ -158,7 +159,7 @@ namespace SELDAREL
                     // the one already stored for this request and file group.
                     SqlCommand cmdAutoDeleteDWG = new SqlCommand();
 
-                    cmdAutoDeleteDWG.Connection = ConMain;
+                    cmdAutoDeleteDWG.Connection = ConnectionSql;
                     cmdAutoDeleteDWG.CommandType = System.Data.CommandType.StoredProcedure;
                     cmdAutoDeleteDWG.CommandText = "SP_AutoDeleteDWGFileForExe";
                     cmdAutoDeleteDWG.Parameters.AddWithValue("@RequestNo", RequestNo);
@@ -167,6 +168,7 @@ namespace SELDAREL
                     cmdAutoDeleteDWG.Parameters.AddWithValue("@DateDelete", ShamsiCurrentDate);
                     cmdAutoDeleteDWG.Parameters.AddWithValue("@TimeDelete", GetTimeFromServer);
                     cmdAutoDeleteDWG.ExecuteNonQuery();
+                    ConnectionSql.Close();
 
 
                     SqlConnection ConnectionSql1 = new SqlConnection();

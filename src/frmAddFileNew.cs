@@ -67,6 +67,7 @@ namespace SELDAREL
             Extention = SqlData["StepExtentionFile"].ToString().Trim();
 
             SqlData.Close();
+            Conn.Close();
         }
 
         /// <summary>
@@ -274,11 +275,12 @@ namespace SELDAREL
                 CmdExe.CommandType = CommandType.StoredProcedure;
                 CmdExe.CommandText = "SP_CheckAddFileForExe";
                 CmdExe.Parameters.AddWithValue("@RequestNo", RequestNo);
-                // The existence check uses the form's current CI_FileGroup, while the insert below
-                // takes the group from the row's hidden cell 0.
-                CmdExe.Parameters.AddWithValue("@CI_FileGroup", CI_FileGroup);
+                // The existence check, the drawing delete and the insert all take the group from
+                // the row's hidden cell 0, the group it was listed under.
+                CmdExe.Parameters.AddWithValue("@CI_FileGroup", int.Parse(dgvListFiles.Rows[i].Cells[0].Value.ToString()));
 
                 int CheckExe = int.Parse(CmdExe.ExecuteScalar().ToString());
+                ConnExe.Close();
 
                 // 0 means nothing is stored yet for this request and group, so the row is a plain
                 // insert.
@@ -311,23 +313,22 @@ namespace SELDAREL
                 }
                 else
                 {
-                    // Only an extension of exactly ".dwg" goes down the replace path.
-                    // Path.GetExtension keeps the original case, so ".DWG" falls to the plain
-                    // insert. Any other file is added next to the existing ones.
-                    if (dgvListFiles.Rows[i].Cells[4].Value.ToString().Trim() == ".dwg")
+                    // Only a ".dwg" extension, in any case, goes down the replace path. Any other
+                    // file is added next to the existing ones.
+                    if (dgvListFiles.Rows[i].Cells[4].Value.ToString().Trim().ToLower() == ".dwg")
                     {
                         SqlConnection ConnFd = new SqlConnection();
                         ConnFd.ConnectionString = ConnectionSELDAREL;
                         ConnFd.Open();
 
                         SqlCommand CmdFd = new SqlCommand();
-                        CmdFd.Connection = ConnExe;
+                        CmdFd.Connection = ConnFd;
                         CmdFd.CommandType = CommandType.StoredProcedure;
                         // The delete runs before the insert so the new drawing replaces the stored
                         // one instead of sitting beside it.
                         CmdFd.CommandText = "SP_AutoDeleteDWGFileForExe";
                         CmdFd.Parameters.AddWithValue("@RequestNo", RequestNo);
-                        CmdFd.Parameters.AddWithValue("@CI_FileGroup", CI_FileGroup);
+                        CmdFd.Parameters.AddWithValue("@CI_FileGroup", int.Parse(dgvListFiles.Rows[i].Cells[0].Value.ToString()));
                         CmdFd.Parameters.AddWithValue("@UserID", UserID);
                         // Each of these two properties opens its own connection, so the delete is
                         // stamped with the server's date and time, not the client clock.
@@ -335,6 +336,7 @@ namespace SELDAREL
                         CmdFd.Parameters.AddWithValue("@TimeDelete", GetTimeFromServer);
 
                         CmdFd.ExecuteNonQuery();
+                        ConnFd.Close();
 
                         SqlConnection ConnIAI = new SqlConnection();
                         ConnIAI.ConnectionString = ConnectionSELDAREL;

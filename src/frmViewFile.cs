@@ -119,10 +119,13 @@ namespace SELDAREL
                     // ExecuteScalar returns the first column of the first row, which is expected
                     // to be the file's bytes.
                     exefile = (byte[])cmd.ExecuteScalar();
-                    FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
-                    fs.Write(exefile, 0, exefile.Length);
-                    fs.Flush();
-                    fs.Close();
+                    SConnection.Close();
+                    using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                    {
+                        fs.Write(exefile, 0, exefile.Length);
+                        fs.Flush();
+                        fs.Close();
+                    }
 
                     System.Diagnostics.Process.Start(path);
                 }
@@ -164,10 +167,13 @@ namespace SELDAREL
 
                     cmd.Parameters.AddWithValue("@File_ID", intExeFile);
                     exefile = (byte[])cmd.ExecuteScalar();
-                    FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
-                    fs.Write(exefile, 0, exefile.Length);
-                    fs.Flush();
-                    fs.Close();
+                    SConnection.Close();
+                    using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                    {
+                        fs.Write(exefile, 0, exefile.Length);
+                        fs.Flush();
+                        fs.Close();
+                    }
 
                     System.Diagnostics.Process.Start(path);
                 }
@@ -211,6 +217,7 @@ namespace SELDAREL
                     cmd.Parameters.AddWithValue("@UserID", UserID);
 
                     cmd.ExecuteNonQuery();
+                    SConnection.Close();
                     SearchFile();
                 }
             }
@@ -229,12 +236,12 @@ namespace SELDAREL
 
                 tslbExtention.Text = dgvFile.SelectedRows[0].Cells[3].Value.ToString().Trim();
                 // Drops the first character of the extension. For example, ".pdf" gives "pdf", and
-                // the filter becomes "pdf|.pdf". An empty extension makes Substring(1) throw.
+                // the filter becomes "pdf|*.pdf". An empty extension makes Substring(1) throw.
                 string FileGroupExtension = tslbExtention.Text.Substring(1);
                 string str_ID = dgvFile.SelectedRows[0].Cells[0].Value.ToString().Trim();
                 byte[] photobyte = null;
                 saveFileDialog1.Filter = FileGroupExtension +
-                        "|" + tslbExtention.Text.ToString().Trim();
+                        "|*" + tslbExtention.Text.ToString().Trim();
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     SqlConnection Conn = new SqlConnection();
@@ -247,6 +254,7 @@ namespace SELDAREL
                     cmdMain.CommandText = "SP_ShowSelectFileForExe";
                     cmdMain.Parameters.AddWithValue("@File_ID", int.Parse(str_ID.Trim()));
                     photobyte = (byte[])cmdMain.ExecuteScalar();
+                    Conn.Close();
                     // WriteAllBytes overwrites any existing file at the chosen path.
                     System.IO.File.WriteAllBytes(saveFileDialog1.FileName, photobyte);
                     MessageBox.Show("کاربر گرامي، فايل مورد نظر ذخيره گرديد");

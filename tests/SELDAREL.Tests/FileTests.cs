@@ -58,6 +58,11 @@ namespace SELDAREL.Tests
             Assert.Equal("plan.dwg:1,plan2.dwg:0", Db.Scalar(
                 "SELECT GROUP_CONCAT(FileName, ':', IsDeleted ORDER BY File_ID) FROM Tbl_DataFile WHERE RequestNo = @p0", request));
             Assert.Equal(Db.Admin.ToString(), Db.Scalar("SELECT UserDelete FROM Tbl_DataFile WHERE FileName = 'plan.dwg'").ToString());
+
+            Ui.Run(() => Ui.Click(main, "tsbtnAddFile"), AddFile("نسخه سوم"), Ui.Pick(MakeFile("PLAN3.DWG", 10)));
+
+            Assert.Equal("plan.dwg:1,plan2.dwg:1,PLAN3.DWG:0", Db.Scalar(
+                "SELECT GROUP_CONCAT(FileName, ':', IsDeleted ORDER BY File_ID) FROM Tbl_DataFile WHERE RequestNo = @p0", request));
         }
 
         [Fact]
@@ -81,11 +86,13 @@ namespace SELDAREL.Tests
         }
 
         [Fact]
-        public void AddFilesAtStep13SavesEveryListedFile()
+        public void AddFilesAtStep13SavesEveryListedFileUnderTheGroupItWasListedUnder()
         {
+            Db.Scalar("INSERT INTO Tbl_StepFileGroup (StepOrder, CI_FileGroup) VALUES (13, 4)");
             var request = Db.Request(stepOrder: 13, slid: 2000);
+            Db.File(request, "old.dwg", new byte[] {1}, group: 4);
             Open(request);
-            string a = MakeFile("a.pdf", 100), b = MakeFile("b.pdf", 200), c = MakeFile("c.jpg", 300);
+            string a = MakeFile("a.pdf", 100), b = MakeFile("b.pdf", 200), c = MakeFile("c.dwg", 300);
 
             Ui.Run(() => Ui.Click(main, "tsbtnAddFile"),
                    form =>
@@ -96,14 +103,15 @@ namespace SELDAREL.Tests
                        var list = Ui.Find<DataGridView>(form, "dgvListFiles");
                        list.CurrentCell = list.Rows[1].Cells[1];
                        Ui.Click(form, "btnDeleteFile");
+                       Ui.Find<ComboBox>(form, "cmbFileGroup").SelectedIndex = 1;
                        Ui.Click(form, "btnSaveFiles");
                    },
                    Ui.Pick("\"" + a + "\" \"" + b + "\" \"" + c + "\""),
                    Ui.Message("با موفقیت ذخیره"));
 
-            Assert.Equal("a.pdf|.pdf|100|5,c.jpg|.jpg|300|5", Db.Scalar(
-                "SELECT GROUP_CONCAT(CONCAT_WS('|', FileName, FileExtension, FileSize, CI_FileGroup) ORDER BY File_ID) FROM Tbl_DataFile WHERE RequestNo = @p0", request));
-            Assert.Equal(File.ReadAllBytes(c), Db.Scalar("SELECT FileData FROM Tbl_DataFile WHERE FileName = 'c.jpg'"));
+            Assert.Equal("old.dwg|.dwg|1|4|1,a.pdf|.pdf|100|4|0,c.dwg|.dwg|300|4|0", Db.Scalar(
+                "SELECT GROUP_CONCAT(CONCAT_WS('|', FileName, FileExtension, FileSize, CI_FileGroup, IsDeleted) ORDER BY File_ID) FROM Tbl_DataFile WHERE RequestNo = @p0", request));
+            Assert.Equal(File.ReadAllBytes(c), Db.Scalar("SELECT FileData FROM Tbl_DataFile WHERE FileName = 'c.dwg'"));
         }
 
         [Fact]
