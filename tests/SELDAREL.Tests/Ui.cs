@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +16,15 @@ namespace SELDAREL.Tests
     /// </summary>
     internal static class Ui
     {
+        /// <summary>
+        /// Mono's file dialog opens on the desktop folder when the folder it last showed is gone
+        /// (a deleted checkout or test folder) and refuses every file while that folder is missing.
+        /// </summary>
+        static Ui()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         public static frmMain Main(string user, int isAdmin)
         {
             var main = new frmMain(user, isAdmin);
