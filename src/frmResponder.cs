@@ -94,7 +94,7 @@ namespace SELDAREL
                 sqlCommand.Connection = sqlConnection;
                 sqlCommand.CommandType = CommandType.StoredProcedure;
                 sqlCommand.CommandText = "SP_Access_Level_UsersForExe";
-                sqlCommand.Parameters.AddWithValue("@User_ID", (object)this.User_ID);
+                sqlCommand.Parameters.AddWithValue("@User_ID", this.User_ID);
                 SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                 while (sqlDataReader.Read())
                 {
@@ -134,9 +134,8 @@ namespace SELDAREL
                 this.tstxtRegion.Text = "0";
             if (this.tstxtBlock.Text.Trim() == "")
                 this.tstxtBlock.Text = "0";
-            if (!(this.tstxtHouse.Text.Trim() == ""))
-                return;
-            this.tstxtHouse.Text = "0";
+            if (this.tstxtHouse.Text.Trim() == "")
+                this.tstxtHouse.Text = "0";
         }
 
         private void tstxtRequestNo_KeyPress(object sender, KeyPressEventArgs e)
@@ -173,7 +172,7 @@ namespace SELDAREL
                 // The property-code search runs only when the request number is empty or "0" and
                 // all four code parts are non-zero. Otherwise the request number is searched, so a
                 // request number wins whenever both are filled in.
-                if ((this.tstxtRequestNo.Text.Trim() == "" || this.tstxtRequestNo.Text.Trim() == "0") && (this.tstxtDistrict.Text.Trim() != "0" && this.tstxtRegion.Text.Trim() != "0" && (this.tstxtBlock.Text.Trim() != "0" && this.tstxtHouse.Text.Trim() != "0")))
+                if ((this.tstxtRequestNo.Text.Trim() == "" || this.tstxtRequestNo.Text.Trim() == "0") && this.tstxtDistrict.Text.Trim() != "0" && this.tstxtRegion.Text.Trim() != "0" && this.tstxtBlock.Text.Trim() != "0" && this.tstxtHouse.Text.Trim() != "0")
                 {
                     this.dgvRequest.Rows.Clear();
                     SqlConnection sqlConnection = new SqlConnection();
@@ -183,18 +182,18 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByNosaziCodeAndSLIDForExe";
-                    sqlCommand.Parameters.AddWithValue("@District", (object)(int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0));
-                    sqlCommand.Parameters.AddWithValue("@Region", (object)(int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0));
-                    sqlCommand.Parameters.AddWithValue("@Block", (object)(int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0));
-                    sqlCommand.Parameters.AddWithValue("@House", (object)(int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0));
-                    sqlCommand.Parameters.AddWithValue("@SLID", (object)this.SLID);
+                    sqlCommand.Parameters.AddWithValue("@District", int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0);
+                    sqlCommand.Parameters.AddWithValue("@Region", int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0);
+                    sqlCommand.Parameters.AddWithValue("@Block", int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0);
+                    sqlCommand.Parameters.AddWithValue("@House", int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0);
+                    sqlCommand.Parameters.AddWithValue("@SLID", this.SLID);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
                         // The values are added by position, so their order must match the fourteen
                         // columns built in InitializeComponent. The click handlers read cell 0 as
                         // the request number and cell 12 (StepOrder) as the step.
-                        this.dgvRequest.Rows.Add((object)sqlDataReader["RequestNo"].ToString().Trim(), (object)sqlDataReader["WorkFlowTitle"].ToString().Trim(), (object)sqlDataReader["CityName"].ToString().Trim(), (object)sqlDataReader["District"].ToString().Trim(), (object)sqlDataReader["NosaziCode"].ToString().Trim(), (object)sqlDataReader["CertificateNo"].ToString().Trim(), (object)sqlDataReader["CertificateDate"].ToString().Trim(), (object)sqlDataReader["InitialLocation"].ToString().Trim(), (object)sqlDataReader["InitialUser"].ToString().Trim(), (object)sqlDataReader["RequestDate"].ToString().Trim(), (object)sqlDataReader["CreateTime"].ToString().Trim(), (object)sqlDataReader["Status"].ToString().Trim(), (object)sqlDataReader["StepOrder"].ToString().Trim(), (object)sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
+                        this.dgvRequest.Rows.Add(sqlDataReader["RequestNo"].ToString().Trim(), sqlDataReader["WorkFlowTitle"].ToString().Trim(), sqlDataReader["CityName"].ToString().Trim(), sqlDataReader["District"].ToString().Trim(), sqlDataReader["NosaziCode"].ToString().Trim(), sqlDataReader["CertificateNo"].ToString().Trim(), sqlDataReader["CertificateDate"].ToString().Trim(), sqlDataReader["InitialLocation"].ToString().Trim(), sqlDataReader["InitialUser"].ToString().Trim(), sqlDataReader["RequestDate"].ToString().Trim(), sqlDataReader["CreateTime"].ToString().Trim(), sqlDataReader["Status"].ToString().Trim(), sqlDataReader["StepOrder"].ToString().Trim(), sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
                     }
                     sqlDataReader.Close();
                     sqlConnection.Close();
@@ -218,12 +217,12 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByRequestNoAndSLIDForExe";
-                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)(int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0));
-                    sqlCommand.Parameters.AddWithValue("@SLID", (object)this.SLID);
+                    sqlCommand.Parameters.AddWithValue("@RequestNo", int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0);
+                    sqlCommand.Parameters.AddWithValue("@SLID", this.SLID);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
-                        this.dgvRequest.Rows.Add((object)sqlDataReader["RequestNo"].ToString().Trim(), (object)sqlDataReader["WorkFlowTitle"].ToString().Trim(), (object)sqlDataReader["CityName"].ToString().Trim(), (object)sqlDataReader["District"].ToString().Trim(), (object)sqlDataReader["NosaziCode"].ToString().Trim(), (object)sqlDataReader["CertificateNo"].ToString().Trim(), (object)sqlDataReader["CertificateDate"].ToString().Trim(), (object)sqlDataReader["InitialLocation"].ToString().Trim(), (object)sqlDataReader["InitialUser"].ToString().Trim(), (object)sqlDataReader["RequestDate"].ToString().Trim(), (object)sqlDataReader["CreateTime"].ToString().Trim(), (object)sqlDataReader["Status"].ToString().Trim(), (object)sqlDataReader["StepOrder"].ToString().Trim(), (object)sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
+                        this.dgvRequest.Rows.Add(sqlDataReader["RequestNo"].ToString().Trim(), sqlDataReader["WorkFlowTitle"].ToString().Trim(), sqlDataReader["CityName"].ToString().Trim(), sqlDataReader["District"].ToString().Trim(), sqlDataReader["NosaziCode"].ToString().Trim(), sqlDataReader["CertificateNo"].ToString().Trim(), sqlDataReader["CertificateDate"].ToString().Trim(), sqlDataReader["InitialLocation"].ToString().Trim(), sqlDataReader["InitialUser"].ToString().Trim(), sqlDataReader["RequestDate"].ToString().Trim(), sqlDataReader["CreateTime"].ToString().Trim(), sqlDataReader["Status"].ToString().Trim(), sqlDataReader["StepOrder"].ToString().Trim(), sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
                     }
                     sqlDataReader.Close();
                     sqlConnection.Close();
@@ -232,7 +231,7 @@ namespace SELDAREL
             }
             else
             {
-                if ((this.tstxtRequestNo.Text.Trim() == "" || this.tstxtRequestNo.Text.Trim() == "0") && (this.tstxtDistrict.Text.Trim() != "0" && this.tstxtRegion.Text.Trim() != "0" && (this.tstxtBlock.Text.Trim() != "0" && this.tstxtHouse.Text.Trim() != "0")))
+                if ((this.tstxtRequestNo.Text.Trim() == "" || this.tstxtRequestNo.Text.Trim() == "0") && this.tstxtDistrict.Text.Trim() != "0" && this.tstxtRegion.Text.Trim() != "0" && this.tstxtBlock.Text.Trim() != "0" && this.tstxtHouse.Text.Trim() != "0")
                 {
                     this.dgvRequest.Rows.Clear();
                     SqlConnection sqlConnection = new SqlConnection();
@@ -242,14 +241,14 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByNosaziCodeForExe";
-                    sqlCommand.Parameters.AddWithValue("@District", (object)(int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0));
-                    sqlCommand.Parameters.AddWithValue("@Region", (object)(int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0));
-                    sqlCommand.Parameters.AddWithValue("@Block", (object)(int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0));
-                    sqlCommand.Parameters.AddWithValue("@House", (object)(int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0));
+                    sqlCommand.Parameters.AddWithValue("@District", int.TryParse(this.tstxtDistrict.Text.Trim(), out int district) ? district : 0);
+                    sqlCommand.Parameters.AddWithValue("@Region", int.TryParse(this.tstxtRegion.Text.Trim(), out int region) ? region : 0);
+                    sqlCommand.Parameters.AddWithValue("@Block", int.TryParse(this.tstxtBlock.Text.Trim(), out int block) ? block : 0);
+                    sqlCommand.Parameters.AddWithValue("@House", int.TryParse(this.tstxtHouse.Text.Trim(), out int house) ? house : 0);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
-                        this.dgvRequest.Rows.Add((object)sqlDataReader["RequestNo"].ToString().Trim(), (object)sqlDataReader["WorkFlowTitle"].ToString().Trim(), (object)sqlDataReader["CityName"].ToString().Trim(), (object)sqlDataReader["District"].ToString().Trim(), (object)sqlDataReader["NosaziCode"].ToString().Trim(), (object)sqlDataReader["CertificateNo"].ToString().Trim(), (object)sqlDataReader["CertificateDate"].ToString().Trim(), (object)sqlDataReader["InitialLocation"].ToString().Trim(), (object)sqlDataReader["InitialUser"].ToString().Trim(), (object)sqlDataReader["RequestDate"].ToString().Trim(), (object)sqlDataReader["CreateTime"].ToString().Trim(), (object)sqlDataReader["Status"].ToString().Trim(), (object)sqlDataReader["StepOrder"].ToString().Trim(), (object)sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
+                        this.dgvRequest.Rows.Add(sqlDataReader["RequestNo"].ToString().Trim(), sqlDataReader["WorkFlowTitle"].ToString().Trim(), sqlDataReader["CityName"].ToString().Trim(), sqlDataReader["District"].ToString().Trim(), sqlDataReader["NosaziCode"].ToString().Trim(), sqlDataReader["CertificateNo"].ToString().Trim(), sqlDataReader["CertificateDate"].ToString().Trim(), sqlDataReader["InitialLocation"].ToString().Trim(), sqlDataReader["InitialUser"].ToString().Trim(), sqlDataReader["RequestDate"].ToString().Trim(), sqlDataReader["CreateTime"].ToString().Trim(), sqlDataReader["Status"].ToString().Trim(), sqlDataReader["StepOrder"].ToString().Trim(), sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
                     }
                     sqlDataReader.Close();
                     sqlConnection.Close();
@@ -269,11 +268,11 @@ namespace SELDAREL
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
                     sqlCommand.CommandText = "SP_SearchRequestInResponderForOfficeByRequestNoForExe";
-                    sqlCommand.Parameters.AddWithValue("@RequestNo", (object)(int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0));
+                    sqlCommand.Parameters.AddWithValue("@RequestNo", int.TryParse(this.tstxtRequestNo.Text.Trim(), out int requestNo) ? requestNo : 0);
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     while (sqlDataReader.Read())
                     {
-                        this.dgvRequest.Rows.Add((object)sqlDataReader["RequestNo"].ToString().Trim(), (object)sqlDataReader["WorkFlowTitle"].ToString().Trim(), (object)sqlDataReader["CityName"].ToString().Trim(), (object)sqlDataReader["District"].ToString().Trim(), (object)sqlDataReader["NosaziCode"].ToString().Trim(), (object)sqlDataReader["CertificateNo"].ToString().Trim(), (object)sqlDataReader["CertificateDate"].ToString().Trim(), (object)sqlDataReader["InitialLocation"].ToString().Trim(), (object)sqlDataReader["InitialUser"].ToString().Trim(), (object)sqlDataReader["RequestDate"].ToString().Trim(), (object)sqlDataReader["CreateTime"].ToString().Trim(), (object)sqlDataReader["Status"].ToString().Trim(), (object)sqlDataReader["StepOrder"].ToString().Trim(), (object)sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
+                        this.dgvRequest.Rows.Add(sqlDataReader["RequestNo"].ToString().Trim(), sqlDataReader["WorkFlowTitle"].ToString().Trim(), sqlDataReader["CityName"].ToString().Trim(), sqlDataReader["District"].ToString().Trim(), sqlDataReader["NosaziCode"].ToString().Trim(), sqlDataReader["CertificateNo"].ToString().Trim(), sqlDataReader["CertificateDate"].ToString().Trim(), sqlDataReader["InitialLocation"].ToString().Trim(), sqlDataReader["InitialUser"].ToString().Trim(), sqlDataReader["RequestDate"].ToString().Trim(), sqlDataReader["CreateTime"].ToString().Trim(), sqlDataReader["Status"].ToString().Trim(), sqlDataReader["StepOrder"].ToString().Trim(), sqlDataReader["Step_Title_SL_Title"].ToString().Trim());
                     }
                     sqlDataReader.Close();
                     sqlConnection.Close();
@@ -335,10 +334,9 @@ namespace SELDAREL
             else
             {
                 int RequestNo = int.Parse(this.dgvRequest.SelectedRows[0].Cells[0].Value.ToString());
-                // Cell 12 is the hidden StepOrder column. It is passed as the step id, so the
-                // column order must not change.
-                int Step_ID = int.Parse(this.dgvRequest.SelectedRows[0].Cells[12].Value.ToString());
-                new frmViewFile(RequestNo, this.User_ID, Step_ID).ShowDialog();
+                // Cell 12 is the hidden StepOrder column, so the column order must not change.
+                int StepOrder = int.Parse(this.dgvRequest.SelectedRows[0].Cells[12].Value.ToString());
+                new frmViewFile(RequestNo, this.User_ID, StepOrder).ShowDialog();
             }
         }
 
@@ -421,28 +419,28 @@ namespace SELDAREL
             ((ISupportInitialize)this.dgvRequest.MasterTemplate).BeginInit();
             this.SuspendLayout();
             this.toolStrip1.Font = new System.Drawing.Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.toolStrip1.Items.AddRange(new ToolStripItem[20]
+            this.toolStrip1.Items.AddRange(new ToolStripItem[]
             {
-        (ToolStripItem) this.toolStripLabel1,
-        (ToolStripItem) this.tstxtRequestNo,
-        (ToolStripItem) this.toolStripSeparator1,
-        (ToolStripItem) this.toolStripLabel2,
-        (ToolStripItem) this.tstxtHouse,
-        (ToolStripItem) this.toolStripLabel3,
-        (ToolStripItem) this.tstxtBlock,
-        (ToolStripItem) this.toolStripLabel4,
-        (ToolStripItem) this.tstxtRegion,
-        (ToolStripItem) this.toolStripLabel5,
-        (ToolStripItem) this.tstxtDistrict,
-        (ToolStripItem) this.tsbtnSearch,
-        (ToolStripItem) this.toolStripSeparator2,
-        (ToolStripItem) this.tsbtnViewComments,
-        (ToolStripItem) this.toolStripSeparator3,
-        (ToolStripItem) this.tsbtnCriculation,
-        (ToolStripItem) this.toolStripSeparator4,
-        (ToolStripItem) this.tsbtnParaph,
-        (ToolStripItem) this.toolStripSeparator5,
-        (ToolStripItem) this.tsbtnViewFileInResponder
+                this.toolStripLabel1,
+                this.tstxtRequestNo,
+                this.toolStripSeparator1,
+                this.toolStripLabel2,
+                this.tstxtHouse,
+                this.toolStripLabel3,
+                this.tstxtBlock,
+                this.toolStripLabel4,
+                this.tstxtRegion,
+                this.toolStripLabel5,
+                this.tstxtDistrict,
+                this.tsbtnSearch,
+                this.toolStripSeparator2,
+                this.tsbtnViewComments,
+                this.toolStripSeparator3,
+                this.tsbtnCriculation,
+                this.toolStripSeparator4,
+                this.tsbtnParaph,
+                this.toolStripSeparator5,
+                this.tsbtnViewFileInResponder
             });
             this.toolStrip1.Location = new Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -565,10 +563,10 @@ namespace SELDAREL
             this.tsbtnViewFileInResponder.Text = "مشاهده فايل";
             this.tsbtnViewFileInResponder.Click += new EventHandler(this.tsbtnViewFileInResponder_Click);
             this.toolStrip2.Dock = DockStyle.Bottom;
-            this.toolStrip2.Items.AddRange(new ToolStripItem[2]
+            this.toolStrip2.Items.AddRange(new ToolStripItem[]
             {
-        (ToolStripItem) this.toolStripLabel6,
-        (ToolStripItem) this.tslbFound
+                this.toolStripLabel6,
+                this.tslbFound
             });
             this.toolStrip2.Location = new Point(0, 536);
             this.toolStrip2.Name = "toolStrip2";
@@ -657,22 +655,22 @@ namespace SELDAREL
             viewTextBoxColumn14.ReadOnly = true;
             viewTextBoxColumn14.TextAlignment = ContentAlignment.MiddleCenter;
             viewTextBoxColumn14.Width = 200;
-            this.dgvRequest.MasterTemplate.Columns.AddRange(new GridViewDataColumn[14]
+            this.dgvRequest.MasterTemplate.Columns.AddRange(new GridViewDataColumn[]
             {
-        (GridViewDataColumn) viewTextBoxColumn1,
-        (GridViewDataColumn) viewTextBoxColumn2,
-        (GridViewDataColumn) viewTextBoxColumn3,
-        (GridViewDataColumn) viewTextBoxColumn4,
-        (GridViewDataColumn) viewTextBoxColumn5,
-        (GridViewDataColumn) viewTextBoxColumn6,
-        (GridViewDataColumn) viewTextBoxColumn7,
-        (GridViewDataColumn) viewTextBoxColumn8,
-        (GridViewDataColumn) viewTextBoxColumn9,
-        (GridViewDataColumn) viewTextBoxColumn10,
-        (GridViewDataColumn) viewTextBoxColumn11,
-        (GridViewDataColumn) viewTextBoxColumn12,
-        (GridViewDataColumn) viewTextBoxColumn13,
-        (GridViewDataColumn) viewTextBoxColumn14
+                viewTextBoxColumn1,
+                viewTextBoxColumn2,
+                viewTextBoxColumn3,
+                viewTextBoxColumn4,
+                viewTextBoxColumn5,
+                viewTextBoxColumn6,
+                viewTextBoxColumn7,
+                viewTextBoxColumn8,
+                viewTextBoxColumn9,
+                viewTextBoxColumn10,
+                viewTextBoxColumn11,
+                viewTextBoxColumn12,
+                viewTextBoxColumn13,
+                viewTextBoxColumn14
             });
             this.dgvRequest.MasterTemplate.EnableFiltering = true;
             this.dgvRequest.MasterTemplate.ShowFilteringRow = false;
@@ -681,11 +679,11 @@ namespace SELDAREL
             gridViewSummaryItem.Aggregate = GridAggregateFunction.Count;
             gridViewSummaryItem.FormatString = "{0}";
             gridViewSummaryItem.Name = "RequestNo";
-            this.dgvRequest.MasterTemplate.SummaryRowsBottom.Add(new GridViewSummaryRowItem(new GridViewSummaryItem[1]
+            this.dgvRequest.MasterTemplate.SummaryRowsBottom.Add(new GridViewSummaryRowItem(new GridViewSummaryItem[]
             {
-        gridViewSummaryItem
+                gridViewSummaryItem
             }));
-            this.dgvRequest.MasterTemplate.ViewDefinition = (IGridViewDefinition)viewDefinition;
+            this.dgvRequest.MasterTemplate.ViewDefinition = viewDefinition;
             this.dgvRequest.Name = "dgvRequest";
             this.dgvRequest.ReadOnly = true;
             this.dgvRequest.ShowHeaderCellButtons = true;
@@ -697,9 +695,9 @@ namespace SELDAREL
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(784, 561);
-            this.Controls.Add((Control)this.dgvRequest);
-            this.Controls.Add((Control)this.toolStrip2);
-            this.Controls.Add((Control)this.toolStrip1);
+            this.Controls.Add(this.dgvRequest);
+            this.Controls.Add(this.toolStrip2);
+            this.Controls.Add(this.toolStrip1);
             this.Font = new System.Drawing.Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)178);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.Name = nameof(frmResponder);
