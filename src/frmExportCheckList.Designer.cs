@@ -18,7 +18,7 @@ namespace SELDAREL
             this.label1 = new System.Windows.Forms.Label();
             this.lbRequestNo = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.lbEngName = new System.Windows.Forms.Label();
+            this.lbNosaziCode = new System.Windows.Forms.Label();
             this.dgvExport = new System.Windows.Forms.DataGridView();
             this.colListTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colItemTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -50,12 +50,12 @@ namespace SELDAREL
             this.label2.Name = "label2";
             this.label2.Text = "کد نوسازی:";
             // 
-            // lbEngName
+            // lbNosaziCode
             // 
-            this.lbEngName.AutoSize = true;
-            this.lbEngName.Location = new System.Drawing.Point(300, 15);
-            this.lbEngName.Name = "lbEngName";
-            this.lbEngName.Text = "-";
+            this.lbNosaziCode.AutoSize = true;
+            this.lbNosaziCode.Location = new System.Drawing.Point(300, 15);
+            this.lbNosaziCode.Name = "lbNosaziCode";
+            this.lbNosaziCode.Text = "-";
             // 
             // dgvExport
             // 
@@ -130,7 +130,7 @@ namespace SELDAREL
             this.ClientSize = new System.Drawing.Size(700, 420);
             this.Controls.Add(this.btnExport);
             this.Controls.Add(this.dgvExport);
-            this.Controls.Add(this.lbEngName);
+            this.Controls.Add(this.lbNosaziCode);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.lbRequestNo);
             this.Controls.Add(this.label1);
@@ -147,7 +147,7 @@ namespace SELDAREL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbRequestNo;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label lbEngName;
+        private System.Windows.Forms.Label lbNosaziCode;
         private System.Windows.Forms.DataGridView dgvExport;
         private System.Windows.Forms.DataGridViewTextBoxColumn colListTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn colItemTitle;

@@ -18,14 +18,14 @@ namespace SELDAREL
         public int StepOrder = 0;
         public bool CanEdit = false;
 
-        public frmExportCheckList(int RequestNo, int Step_Order, string EngName, bool Can_Edit)
+        public frmExportCheckList(int RequestNo, int Step_Order, string NosaziCode, bool Can_Edit)
         {
             InitializeComponent();
             Request_No = RequestNo;
             StepOrder = Step_Order;
             CanEdit = Can_Edit;
             lbRequestNo.Text = RequestNo.ToString();
-            lbEngName.Text = EngName;
+            lbNosaziCode.Text = NosaziCode;
             dgvExport.DataSource = StoredProcedure.Table("SP_ExportCheckList", "@RequestNo", RequestNo);
             btnExport.Enabled = CanEdit;
         }

@@ -18,7 +18,7 @@ namespace SELDAREL
             this.label1 = new System.Windows.Forms.Label();
             this.lbRequestNo = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.lbEngName = new System.Windows.Forms.Label();
+            this.lbNosaziCode = new System.Windows.Forms.Label();
             this.dgvCheckList = new System.Windows.Forms.DataGridView();
             this.colItemID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colItemTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -49,12 +49,12 @@ namespace SELDAREL
             this.label2.Name = "label2";
             this.label2.Text = "کد نوسازی:";
             // 
-            // lbEngName
+            // lbNosaziCode
             // 
-            this.lbEngName.AutoSize = true;
-            this.lbEngName.Location = new System.Drawing.Point(300, 15);
-            this.lbEngName.Name = "lbEngName";
-            this.lbEngName.Text = "-";
+            this.lbNosaziCode.AutoSize = true;
+            this.lbNosaziCode.Location = new System.Drawing.Point(300, 15);
+            this.lbNosaziCode.Name = "lbNosaziCode";
+            this.lbNosaziCode.Text = "-";
             // 
             // dgvCheckList
             // 
@@ -125,7 +125,7 @@ namespace SELDAREL
             this.ClientSize = new System.Drawing.Size(700, 420);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.dgvCheckList);
-            this.Controls.Add(this.lbEngName);
+            this.Controls.Add(this.lbNosaziCode);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.lbRequestNo);
             this.Controls.Add(this.label1);
@@ -142,7 +142,7 @@ namespace SELDAREL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbRequestNo;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label lbEngName;
+        private System.Windows.Forms.Label lbNosaziCode;
         private System.Windows.Forms.DataGridView dgvCheckList;
         private System.Windows.Forms.DataGridViewTextBoxColumn colItemID;
         private System.Windows.Forms.DataGridViewTextBoxColumn colItemTitle;

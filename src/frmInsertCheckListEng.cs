@@ -22,13 +22,13 @@ namespace SELDAREL
         public bool CanEdit = false;
         public int ListType = EngineeringList;
 
-        public frmInsertCheckListEng(int RequestNo, string EngName, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
-            : this(RequestNo, EngName, Step_Order, IP_Address, Host_Name, Can_Edit, EngineeringList, false, "تکميل فرم چک ليست دفتر مهندسي")
+        public frmInsertCheckListEng(int RequestNo, string NosaziCode, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
+            : this(RequestNo, NosaziCode, Step_Order, IP_Address, Host_Name, Can_Edit, EngineeringList, false, "تکميل فرم چک ليست دفتر مهندسي")
         {
         }
 
         /// <summary>savedOnly lists only the items already answered for the request.</summary>
-        protected frmInsertCheckListEng(int RequestNo, string EngName, int Step_Order, string IP_Address, string Host_Name,
+        protected frmInsertCheckListEng(int RequestNo, string NosaziCode, int Step_Order, string IP_Address, string Host_Name,
                                         bool Can_Edit, int listType, bool savedOnly, string title)
         {
             InitializeComponent();
@@ -40,7 +40,7 @@ namespace SELDAREL
             ListType = listType;
             Text = title;
             lbRequestNo.Text = RequestNo.ToString();
-            lbEngName.Text = EngName;
+            lbNosaziCode.Text = NosaziCode;
             var items = StoredProcedure.Table("SP_ListCheckList", "@RequestNo", RequestNo, "@ListType", listType,
                                               "@SavedOnly", savedOnly ? 1 : 0);
             // The check box column shows the stored 0/1 answer as a bool.

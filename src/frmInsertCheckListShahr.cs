@@ -5,8 +5,8 @@ namespace SELDAREL
     {
         private const int MunicipalityList = 2;
 
-        public frmInsertCheckListShahr(int RequestNo, string EngName, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
-            : base(RequestNo, EngName, Step_Order, IP_Address, Host_Name, Can_Edit, MunicipalityList, false, "تکميل و ويرايش فرم چک ليست شهرداري")
+        public frmInsertCheckListShahr(int RequestNo, string NosaziCode, int Step_Order, string IP_Address, string Host_Name, bool Can_Edit)
+            : base(RequestNo, NosaziCode, Step_Order, IP_Address, Host_Name, Can_Edit, MunicipalityList, false, "تکميل و ويرايش فرم چک ليست شهرداري")
         {
         }
     }

@@ -145,12 +145,11 @@ namespace SELDAREL
             tslbDate.Text = this.ShamsiCurrentDate;
             tslbUserName.Text = User.Trim();
             this.UserInfo();
-            var tempHostName = Dns.GetHostName();
-            tsHostName.Text = tempHostName;
+            var hostName = Dns.GetHostName();
+            tsHostName.Text = hostName;
             // The first address the host name resolves to is shown and later passed to other forms
             // as the client IP. Indexing assumes at least one address is returned.
-            var tempIP = Dns.GetHostByName(tempHostName).AddressList[0].ToString();
-            tslbIP.Text = tempIP;
+            tslbIP.Text = Dns.GetHostByName(hostName).AddressList[0].ToString();
             this.InitialRequests();
             // Interval must be loaded before the first tick reaches tslbTime_TextChanged. Ticks
             // arrive through the message loop, so they start only after this constructor returns.
@@ -206,16 +205,13 @@ namespace SELDAREL
         /// </summary>
         private void tslbTime_TextChanged(object sender, EventArgs e)
         {
-            var ns = DateTime.Now;
-            var ts = ns - DTLogin;
-            var sss = ts.TotalSeconds + 1;
-            var ssss = (int) sss;
+            var seconds = (int) ((DateTime.Now - DTLogin).TotalSeconds + 1);
 
             if (IsAdmin == 1)
             {
                 // Interval must not be zero, since the modulo would throw DivideByZeroException on
                 // every tick.
-                if (ssss % Interval == 0)
+                if (seconds % Interval == 0)
                 {
                     var conSA = new SqlConnection {ConnectionString = this.ConnectionSELDAREL};
                     conSA.Open();
@@ -245,7 +241,7 @@ namespace SELDAREL
             }
             else
             {
-                if (ssss % Interval == 0)
+                if (seconds % Interval == 0)
                 {
                     var conSNA = new SqlConnection {ConnectionString = this.ConnectionSELDAREL};
                     conSNA.Open();
@@ -299,8 +295,8 @@ namespace SELDAREL
                 // shifts every read like this one.
                 var requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var engName = dgvRequest.SelectedRows[0].Cells[2].Value.ToString().Trim();
-                var tel = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var city = dgvRequest.SelectedRows[0].Cells[2].Value.ToString().Trim();
+                var nosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var ConAdd = new SqlConnection();
                 ConAdd.ConnectionString = ConnectionSELDAREL;
                 ConAdd.Open();
@@ -331,7 +327,7 @@ namespace SELDAREL
                     }
                     else
                     {
-                        new frmAddFileNew(requestNo, stepOrder, UserID, engName, tel).ShowDialog();
+                        new frmAddFileNew(requestNo, stepOrder, UserID, city, nosaziCode).ShowDialog();
                     }
                 }
             }
@@ -364,7 +360,7 @@ namespace SELDAREL
                 // Revoking is allowed only at steps whose IsRevoke flag is nonzero.
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
                 var requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
-                var wfID = dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim();
+                var district = dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim();
                 var ConRevoke = new SqlConnection();
                 ConRevoke.ConnectionString = ConnectionSELDAREL;
                 ConRevoke.Open();
@@ -384,7 +380,7 @@ namespace SELDAREL
                 }
                 else
                 {
-                    new frmRevokeRequest(requestNo, IsAdmin, wfID, UserID).ShowDialog();
+                    new frmRevokeRequest(requestNo, IsAdmin, district, UserID).ShowDialog();
                     // Reloading after the dialog keeps the grid and the polling baseline in
                     // tslbCountReq in step with requests that changed or left the list.
                     this.InitialRequests();
@@ -402,7 +398,7 @@ namespace SELDAREL
             {
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
                 var requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
-                var workFlowID = int.Parse(dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim());
+                var district = int.Parse(dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim());
                 var cityID = int.Parse(dgvRequest.SelectedRows[0].Cells[14].Value.ToString().Trim());
                 // Step 14 is treated as the end of the workflow, so sending is refused there
                 // before any dialog opens.
@@ -413,7 +409,7 @@ namespace SELDAREL
                 else
                 {
                     // The grid reloads after the dialog whether or not the request was sent.
-                    new frmSendRequestNew(requestNo, UserID, workFlowID, cityID).ShowDialog();
+                    new frmSendRequestNew(requestNo, UserID, district, cityID).ShowDialog();
                     this.InitialRequests();
                 }
             }
@@ -442,7 +438,7 @@ namespace SELDAREL
             {
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
                 var requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
-                var workFlowID = int.Parse(dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim());
+                var district = int.Parse(dgvRequest.SelectedRows[0].Cells[3].Value.ToString().Trim());
                 var cityID = int.Parse(dgvRequest.SelectedRows[0].Cells[14].Value.ToString().Trim());
                 // Sending back is refused at these steps. The list is fixed here and is not read
                 // from the database like the other per-step permissions.
@@ -454,7 +450,7 @@ namespace SELDAREL
                 else
                 {
                     // The grid reloads after the dialog whether or not the request was sent back.
-                    new frmBackRequest(requestNo, UserID, workFlowID, cityID).ShowDialog();
+                    new frmBackRequest(requestNo, UserID, district, cityID).ShowDialog();
                     this.InitialRequests();
                 }
             }
@@ -830,7 +826,7 @@ namespace SELDAREL
             {
                 var RequestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 var StepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var EngName = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var NosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var Can_Edit = 0;
                 bool CanEdit;
                 var CON = new SqlConnection();
@@ -848,7 +844,7 @@ namespace SELDAREL
                 // Any nonzero Can_Edit grants editing; only 0 opens the form read-only.
                 if (Can_Edit == 0) CanEdit = false; else CanEdit = true;
                 CON.Close();
-                new frmInsertCheckListEng(RequestNo, EngName, StepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
+                new frmInsertCheckListEng(RequestNo, NosaziCode, StepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
                                           CanEdit).ShowDialog();
             }
         }
@@ -863,7 +859,7 @@ namespace SELDAREL
             {
                 var RequestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 var StepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var EngName = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var NosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var Can_Edit = 0;
                 bool CanEdit;
                 var CON = new SqlConnection();
@@ -880,7 +876,7 @@ namespace SELDAREL
                 DR.Close();
                 if (Can_Edit == 0) CanEdit = false; else CanEdit = true;
                 CON.Close();
-                new frmViewCheckListEng(RequestNo, EngName, StepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
+                new frmViewCheckListEng(RequestNo, NosaziCode, StepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
                                         CanEdit).ShowDialog();
             }
         }
@@ -895,7 +891,7 @@ namespace SELDAREL
             {
                 int requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 int stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var engName = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var nosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var Can_Edit = 0;
                 bool CanEdit;
                 var CON = new SqlConnection();
@@ -912,7 +908,7 @@ namespace SELDAREL
                 DR.Close();
                 if (Can_Edit == 0) CanEdit = false; else CanEdit = true;
                 CON.Close();
-                new frmInsertCheckListShahr(requestNo, engName, stepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
+                new frmInsertCheckListShahr(requestNo, nosaziCode, stepOrder, tslbIP.Text.Trim(), tsHostName.Text.Trim(),
                                             CanEdit).ShowDialog();
             }
         }
@@ -927,7 +923,7 @@ namespace SELDAREL
             {
                 int requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var engName = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var nosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var Can_Edit = 0;
                 bool CanEdit;
                 var CON = new SqlConnection();
@@ -944,7 +940,7 @@ namespace SELDAREL
                 DR.Close();
                 if (Can_Edit == 0) CanEdit = false; else CanEdit = true;
                 CON.Close();
-                new frmExportCheckList(requestNo, stepOrder, engName, CanEdit).ShowDialog();
+                new frmExportCheckList(requestNo, stepOrder, nosaziCode, CanEdit).ShowDialog();
             }
         }
 
@@ -958,7 +954,7 @@ namespace SELDAREL
             {
                 int requestNo = int.Parse(dgvRequest.SelectedRows[0].Cells[0].Value.ToString().Trim());
                 var stepOrder = int.Parse(dgvRequest.SelectedRows[0].Cells[12].Value.ToString().Trim());
-                var engName = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
+                var nosaziCode = dgvRequest.SelectedRows[0].Cells[4].Value.ToString().Trim();
                 var Can_Edit = 0;
                 bool CanEdit = false;
                 var CON = new SqlConnection();
@@ -975,7 +971,7 @@ namespace SELDAREL
                 DR.Close();
                 if (Can_Edit == 0) CanEdit = false; else CanEdit = true;
                 CON.Close();
-                new frmParaph(requestNo, engName, UserID, CanEdit).ShowDialog();
+                new frmParaph(requestNo, nosaziCode, UserID, CanEdit).ShowDialog();
             }
         }
 

@@ -18,7 +18,7 @@ namespace SELDAREL
             this.label1 = new System.Windows.Forms.Label();
             this.lbRequestNo = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.lbEngName = new System.Windows.Forms.Label();
+            this.lbNosaziCode = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.txtParaphNote = new System.Windows.Forms.TextBox();
             this.btnSave = new Glass.GlassButton();
@@ -46,12 +46,12 @@ namespace SELDAREL
             this.label2.Name = "label2";
             this.label2.Text = "کد نوسازی:";
             // 
-            // lbEngName
+            // lbNosaziCode
             // 
-            this.lbEngName.AutoSize = true;
-            this.lbEngName.Location = new System.Drawing.Point(200, 40);
-            this.lbEngName.Name = "lbEngName";
-            this.lbEngName.Text = "-";
+            this.lbNosaziCode.AutoSize = true;
+            this.lbNosaziCode.Location = new System.Drawing.Point(200, 40);
+            this.lbNosaziCode.Name = "lbNosaziCode";
+            this.lbNosaziCode.Text = "-";
             // 
             // label3
             // 
@@ -99,7 +99,7 @@ namespace SELDAREL
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.txtParaphNote);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.lbEngName);
+            this.Controls.Add(this.lbNosaziCode);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.lbRequestNo);
             this.Controls.Add(this.label1);
@@ -118,7 +118,7 @@ namespace SELDAREL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lbRequestNo;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label lbEngName;
+        private System.Windows.Forms.Label lbNosaziCode;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox txtParaphNote;
         private Glass.GlassButton btnSave;

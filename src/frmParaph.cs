@@ -11,14 +11,14 @@ namespace SELDAREL
         public Guid UserID = Guid.Empty;
         public bool CanEdit = false;
 
-        public frmParaph(int RequestNo, string EngName, Guid User_ID, bool Can_Edit)
+        public frmParaph(int RequestNo, string NosaziCode, Guid User_ID, bool Can_Edit)
         {
             InitializeComponent();
             Request_No = RequestNo;
             UserID = User_ID;
             CanEdit = Can_Edit;
             lbRequestNo.Text = RequestNo.ToString();
-            lbEngName.Text = EngName;
+            lbNosaziCode.Text = NosaziCode;
             btnSave.Enabled = CanEdit;
         }
 

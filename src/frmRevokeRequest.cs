@@ -12,15 +12,15 @@ namespace SELDAREL
     {
         public int Request_No = 0;
         public int IsAdmin;
-        public string WfID = string.Empty;
+        public string District = string.Empty;
         public Guid UserID = Guid.Empty;
 
-        public frmRevokeRequest(int RequestNo, int Is_Admin, string wf_ID, Guid User_ID)
+        public frmRevokeRequest(int RequestNo, int Is_Admin, string District, Guid User_ID)
         {
             InitializeComponent();
             Request_No = RequestNo;
             IsAdmin = Is_Admin;
-            WfID = wf_ID;
+            this.District = District;
             UserID = User_ID;
             lbRequestNo.Text = RequestNo.ToString();
         }

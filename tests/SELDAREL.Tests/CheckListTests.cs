@@ -38,7 +38,7 @@ namespace SELDAREL.Tests
             Ui.Run(() => Ui.Click(main, "tsmiInsertCheckListEng"),
                    form =>
                    {
-                       Assert.Equal("1-2-3-4", Ui.Find<Label>(form, "lbEngName").Text);
+                       Assert.Equal("1-2-3-4", Ui.Find<Label>(form, "lbNosaziCode").Text);
                        Answer(0, 1, "دارد", 5)(form);
                    },
                    Ui.Message("چک ليست ذخيره گرديد"));
