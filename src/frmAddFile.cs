@@ -18,14 +18,14 @@ namespace SELDAREL
         public int CI_FileGroup = 0;
         public string DateAdd = string.Empty, TimeAdd = string.Empty, Extention = string.Empty;
 
-        public frmAddFile(int Requset_No, int Step_Order, Guid User_ID)
+        public frmAddFile(int Request_No, int Step_Order, Guid User_ID)
         {
             InitializeComponent();
 
             // The decrypted setting is appended to "Data Source=", so it must hold the rest of the
             // connection string, starting with the server name.
             ConnectionSELDAREL += MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
-            RequestNo = Requset_No;
+            RequestNo = Request_No;
             StepOrder = Step_Order;
             UserID = User_ID;
 
@@ -354,7 +354,7 @@ namespace SELDAREL
         {
             get
             {
-                string DateTime = string.Empty;
+                string time = string.Empty;
                 //-------Get Time From Server-------------------------------------------------
                 SqlConnection con = new SqlConnection();
                 con.ConnectionString = ConnectionSELDAREL;
@@ -363,11 +363,11 @@ namespace SELDAREL
                 cmdDateSer.Connection = con;
                 cmdDateSer.CommandType = System.Data.CommandType.StoredProcedure;
                 cmdDateSer.CommandText = "SP_GetTimeFromServer";
-                DateTime = (string)cmdDateSer.ExecuteScalar();
+                time = (string)cmdDateSer.ExecuteScalar();
                 con.Close();
 
 
-                return DateTime.Trim();
+                return time.Trim();
             }
         }
 

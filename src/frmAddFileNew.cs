@@ -18,7 +18,7 @@ namespace SELDAREL
         /// Fields are set before the two lookups because both read StepOrder. By the time the form
         /// is shown, the file-type filter and the group list are already loaded.
         /// </summary>
-        public frmAddFileNew(int Requset_No, int Step_Order, Guid User_ID , string City , string NosaziCode)
+        public frmAddFileNew(int Request_No, int Step_Order, Guid User_ID , string City , string NosaziCode)
         {
             InitializeComponent();
 
@@ -26,7 +26,7 @@ namespace SELDAREL
             // connection string, starting with the server name.
             ConnectionSELDAREL = ConnectionSELDAREL + CryptorEngine.Decrypt(Properties.Settings.Default.SELDARELConnection.ToString(), true);
 
-            RequestNo = Requset_No;
+            RequestNo = Request_No;
             StepOrder = Step_Order;
             UserID = User_ID;
             tslbCity.Text = City.Trim();
@@ -173,7 +173,7 @@ namespace SELDAREL
                 {
                     foreach (string fName in openFileDialog1.FileNames)
                     {
-                        string PathString = fName.ToString();
+                        string PathString = fName;
                         string PrintFileName = Path.GetFileName(PathString);
                         string PrintExtention = Path.GetExtension(PathString);
                         // The bytes are read here only to get the size. Saving reads the file
@@ -207,7 +207,7 @@ namespace SELDAREL
                 {
                     foreach (string fName in openFileDialog1.FileNames)
                     {
-                        string PathString = fName.ToString();
+                        string PathString = fName;
                         string PrintFileName = Path.GetFileName(PathString);
                         string PrintExtention = Path.GetExtension(PathString);
                         byte[] Data = File.ReadAllBytes(PathString);
@@ -228,9 +228,8 @@ namespace SELDAREL
                 return;
             }
 
-            string Message = (dgvListFiles.SelectedRows[0].Cells[2].Value.ToString());
             // Opens the path with the program the shell associates with that file type.
-            Process.Start(Message);
+            Process.Start(dgvListFiles.SelectedRows[0].Cells[2].Value.ToString());
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -37,7 +37,7 @@ namespace SELDAREL
 		/// The service location chosen in cmbLocation. It is 0 until one is picked.
 		/// </summary>
 		public int SL_ID;
-		public int Man;
+		public int District;
 		public int City_ID;
 		private System.Windows.Forms.Label lbStepOrder;
 		private System.Windows.Forms.ComboBox cmbLocation;
@@ -63,7 +63,7 @@ namespace SELDAREL
 			Request_No=RequestNo;
 			UserID=User_ID;
 			City_ID=CityID;
-			Man=District;
+			this.District=District;
 			// This runs after the connection is attached to CmdMain and UserID is set, because the
 			// note query uses both.
 			InitUserNote();
@@ -152,7 +152,7 @@ namespace SELDAREL
 				cmbLocation.Enabled=false;
 				return;
 			}
-			//For District 1
+			//For City 1
 			if(City_ID==1)
 			{
 				cmbLocation.Enabled=true;
@@ -201,12 +201,12 @@ namespace SELDAREL
 				{
 					cmbLocation.Items.Clear();
 					lbStepOrder.Text="2";
-					// Man is the district passed to the constructor. Codes 1 to 4 and 9 each give
+					// District is the one passed to the constructor. Codes 1 to 4 and 9 each give
 					// one fixed location title, and any other code leaves the list empty, so a
 					// send that requires a location cannot pass. These titles must match SL_Title
 					// in Tbl_ServiceLocation exactly, since cmbLocation_SelectedIndexChanged looks
 					// up SL_ID by title.
-					switch(Man)
+					switch(District)
 					{
 						case 1:
 							cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -234,7 +234,7 @@ namespace SELDAREL
 				{
 					cmbLocation.Items.Clear();
 					lbStepOrder.Text="7";
-					switch(Man)
+					switch(District)
 					{
 						case 1:
 							cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -364,7 +364,7 @@ namespace SELDAREL
 				cmbLocation.Enabled=false;
 				return;
 			}
-			//For District 1
+			//For City 1
 			if(City_ID==1)
 			{
 				cmbLocation.Enabled=true;
@@ -409,7 +409,7 @@ namespace SELDAREL
 				{
 					cmbLocation.Items.Clear();
 					lbStepOrder.Text="2";
-					switch(Man)
+					switch(District)
 					{
 						case 1:
 							cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -597,7 +597,7 @@ namespace SELDAREL
 
 		private void btnBack_Click(object sender, System.EventArgs e)
 		{
-			BackSendRequetNew();
+			BackSendRequestNew();
 		}
 
 		/// <summary>
@@ -605,7 +605,7 @@ namespace SELDAREL
 		/// step, a location and a comment, while order 7 needs only a step and a comment. On
 		/// success the form closes; if a check fails, it stays open with a warning.
 		/// </summary>
-		private void BackSendRequetNew()
+		private void BackSendRequestNew()
 			{
 				//Get Database Date and Time
 				CmdMain.CommandText="SELECT GETDATE()";
@@ -762,7 +762,7 @@ namespace SELDAREL
 		}
 
 		/// <summary>
-		/// Same sequence as BackSendRequetNew, also covering current orders 3, 5 and 6. Order 6,
+		/// Same sequence as BackSendRequestNew, also covering current orders 3, 5 and 6. Order 6,
 		/// like order 7, does not require a location.
 		/// </summary>
 		private void BackSendRequestOld()

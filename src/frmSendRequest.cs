@@ -11,7 +11,7 @@ namespace SELDAREL
         /// <summary>
         /// ConMain and CmdMain form one connection and one command shared by every handler. Each
         /// reader must therefore be closed, and the parameter list cleared, before the next command
-        /// runs. Man is the district number used to pick City 1 destination names.
+        /// runs. District is the district number used to pick City 1 destination names.
         /// </summary>
         public System.Data.SqlClient.SqlConnection ConMain = new System.Data.SqlClient.SqlConnection();
         public System.Data.SqlClient.SqlCommand CmdMain = new System.Data.SqlClient.SqlCommand();
@@ -26,7 +26,7 @@ namespace SELDAREL
         public Guid UserID = Guid.Empty;
         public Guid Step_ID = Guid.Empty;
         public Guid Workflow_ID = Guid.Empty;
-        public int Man = 0;
+        public int District = 0;
         public int SL_ID=0;
         public int City_ID = 0;
         /// <summary>
@@ -46,7 +46,7 @@ namespace SELDAREL
             this.Request_No = RequestNo;
             this.City_ID = CityID;
             this.UserID = User_ID;
-            this.Man = District;
+            this.District = District;
             // This call must follow the UserID assignment, because the note query filters on
             // UserID.
             this.InitUserNote();
@@ -322,7 +322,7 @@ namespace SELDAREL
                 return;
             }
             #region City_ID(1)
-            // City 1 has several districts, so the destination item depends on Man. A district
+            // City 1 has several districts, so the destination item depends on District. A district
             // outside 1 to 4 and 9 gets an empty list, and the send paths that require a location
             // then refuse to send.
             if (City_ID == 1)
@@ -348,7 +348,7 @@ namespace SELDAREL
                     cmbLocation.Items.Clear();
                     lbStepOrder.Text = "2";
                     this.Step_Order = 2;
-                    switch (this.Man)
+                    switch (this.District)
                     {
                         case 1:
                             cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -410,7 +410,7 @@ namespace SELDAREL
                     cmbLocation.Items.Clear();
                     lbStepOrder.Text = "2";
                     this.Step_Order = 2;
-                    switch (this.Man)
+                    switch (this.District)
                     {
                         case 1:
                             cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -468,7 +468,7 @@ namespace SELDAREL
                     cmbLocation.Items.Clear();
                     lbStepOrder.Text = "14";
                     this.Step_Order = 14;
-                    switch (this.Man)
+                    switch (this.District)
                     {
                         case 1:
                             cmbLocation.Items.Add("پايان منطقه يک");
@@ -499,7 +499,7 @@ namespace SELDAREL
                     cmbLocation.Items.Clear();
                     lbStepOrder.Text = "7";
                     this.Step_Order = 7;
-                    switch (this.Man)
+                    switch (this.District)
                     {
                         case 1:
                             cmbLocation.Items.Add("شهرداري منطقه يک");
@@ -524,7 +524,7 @@ namespace SELDAREL
                 #endregion
             }
             #endregion
-            // City 2 has a single office, so every destination list here is fixed and Man is not
+            // City 2 has a single office, so every destination list here is fixed and District is not
             // used.
             if (City_ID == 2)
             {

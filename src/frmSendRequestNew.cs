@@ -58,22 +58,22 @@ namespace SELDAREL
         private void cmbStepID_SelectedIndexChanged(object sender, EventArgs e)
         {
             ConnectionString = "Data Source=" + MasoudCryptorEngine.CryptorEngine.Decrypt(SELDAREL.Properties.Settings.Default.SELDARELConnection.ToString(), true);
-            SqlConnection ConNote = new SqlConnection();
-            ConNote.ConnectionString = ConnectionString;
-            ConNote.Open();
+            SqlConnection Con = new SqlConnection();
+            Con.ConnectionString = ConnectionString;
+            Con.Open();
 
-            SqlCommand CmdNote = new SqlCommand();
-            CmdNote.Connection = ConNote;
-            CmdNote.CommandType = CommandType.StoredProcedure;
-            CmdNote.CommandText = "SP_GetStepIDForExe";
-            CmdNote.Parameters.AddWithValue("@Step_Title", cmbStepID.Text.Trim());
-            SqlDataReader SqlReader = CmdNote.ExecuteReader();
+            SqlCommand Cmd = new SqlCommand();
+            Cmd.Connection = Con;
+            Cmd.CommandType = CommandType.StoredProcedure;
+            Cmd.CommandText = "SP_GetStepIDForExe";
+            Cmd.Parameters.AddWithValue("@Step_Title", cmbStepID.Text.Trim());
+            SqlDataReader SqlReader = Cmd.ExecuteReader();
             // The procedure is expected to return a row for the chosen title. With no row, reading
             // the column throws InvalidOperationException.
             SqlReader.Read();
             StepID = Guid.Parse(SqlReader["StepID"].ToString().ToUpper());
             SqlReader.Close();
-            ConNote.Close();
+            Con.Close();
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace SELDAREL
             {
                 // Relies on a selected row. The grid uses FullRowSelect, so SelectedRows[0] is the
                 // whole row.
-                string str_ExeFile = dgvFile.SelectedRows[0].Cells[0].Value.ToString().Trim();
+                string str_FileID = dgvFile.SelectedRows[0].Cells[0].Value.ToString().Trim();
 
                 if (System.IO.Directory.Exists(mydocumentsPath) == false)
                 {
@@ -99,11 +99,11 @@ namespace SELDAREL
                     Random Rnd = new Random();
                     int Rnd_Num = Rnd.Next();
                     string FileExt = dgvFile.SelectedRows[0].Cells[3].Value.ToString().Trim();
-                    int intExeFile = int.Parse(str_ExeFile.Trim());
+                    int FileID = int.Parse(str_FileID.Trim());
                     // The extension is appended with no dot added, so it must carry its own dot.
                     // For example, ".pdf" with Rnd_Num 12345 gives "...\SELDAREL\tmp12345.pdf".
                     string path = mydocumentsPath + "\\" + "tmp" + Rnd_Num.ToString().Trim() + FileExt;
-                    Byte[] exefile;
+                    Byte[] FileData;
 
                     SqlConnection SConnection = new SqlConnection();
                     SConnection.ConnectionString = ConnectionSELDAREL;
@@ -115,14 +115,14 @@ namespace SELDAREL
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.CommandText = "SP_ShowSelectFileForExe";
 
-                    cmd.Parameters.AddWithValue("@File_ID", intExeFile);
+                    cmd.Parameters.AddWithValue("@File_ID", FileID);
                     // ExecuteScalar returns the first column of the first row, which is expected
                     // to be the file's bytes.
-                    exefile = (byte[])cmd.ExecuteScalar();
+                    FileData = (byte[])cmd.ExecuteScalar();
                     SConnection.Close();
                     using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
                     {
-                        fs.Write(exefile, 0, exefile.Length);
+                        fs.Write(FileData, 0, FileData.Length);
                         fs.Flush();
                         fs.Close();
                     }
@@ -151,9 +151,9 @@ namespace SELDAREL
                     Random Rnd = new Random();
                     int Rnd_Num = Rnd.Next();
                     string FileExt = dgvFile.SelectedRows[0].Cells[3].Value.ToString().Trim();
-                    int intExeFile = int.Parse(str_ExeFile.Trim());
+                    int FileID = int.Parse(str_FileID.Trim());
                     string path = mydocumentsPath + "\\" + "tmp" + Rnd_Num.ToString().Trim() + FileExt;
-                    Byte[] exefile;
+                    Byte[] FileData;
 
                     SqlConnection SConnection = new SqlConnection();
                     SConnection.ConnectionString = ConnectionSELDAREL;
@@ -165,12 +165,12 @@ namespace SELDAREL
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.CommandText = "SP_ShowSelectFileForExe";
 
-                    cmd.Parameters.AddWithValue("@File_ID", intExeFile);
-                    exefile = (byte[])cmd.ExecuteScalar();
+                    cmd.Parameters.AddWithValue("@File_ID", FileID);
+                    FileData = (byte[])cmd.ExecuteScalar();
                     SConnection.Close();
                     using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
                     {
-                        fs.Write(exefile, 0, exefile.Length);
+                        fs.Write(FileData, 0, FileData.Length);
                         fs.Flush();
                         fs.Close();
                     }
@@ -239,7 +239,7 @@ namespace SELDAREL
                 // the filter becomes "pdf|*.pdf". An empty extension makes Substring(1) throw.
                 string FileGroupExtension = tslbExtention.Text.Substring(1);
                 string str_ID = dgvFile.SelectedRows[0].Cells[0].Value.ToString().Trim();
-                byte[] photobyte = null;
+                byte[] FileData = null;
                 saveFileDialog1.Filter = FileGroupExtension +
                         "|*" + tslbExtention.Text.ToString().Trim();
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -253,10 +253,10 @@ namespace SELDAREL
                     cmdMain.CommandType = CommandType.StoredProcedure;
                     cmdMain.CommandText = "SP_ShowSelectFileForExe";
                     cmdMain.Parameters.AddWithValue("@File_ID", int.Parse(str_ID.Trim()));
-                    photobyte = (byte[])cmdMain.ExecuteScalar();
+                    FileData = (byte[])cmdMain.ExecuteScalar();
                     Conn.Close();
                     // WriteAllBytes overwrites any existing file at the chosen path.
-                    System.IO.File.WriteAllBytes(saveFileDialog1.FileName, photobyte);
+                    System.IO.File.WriteAllBytes(saveFileDialog1.FileName, FileData);
                     MessageBox.Show("کاربر گرامي، فايل مورد نظر ذخيره گرديد");
                 }
             }
