@@ -247,8 +247,7 @@ namespace SELDAREL
                 int myBuffer = 1;
                 file = File.ReadAllBytes(txtSourceFile.Text.ToString().Trim());
                 lbFileSize.Text = file.Length.ToString().Trim();
-                int sizeTotal = file.Length;
-                int iRecordCount = sizeTotal;
+                int iRecordCount = file.Length;
 
                 progressBar1.Visible = true;
                 progressBar1.Maximum = iRecordCount;
